@@ -1,0 +1,1217 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using System.Text.RegularExpressions;
+using Alphaleonis.Win32.Filesystem;
+using Microsoft.VisualBasic;
+using System.Media;
+
+namespace Press
+{
+    public class Form1 : Form
+    {
+        private static bool _Starting_ = true;
+        private static int _99_ = -1;
+        private static string _Set_ = "";
+        
+        public SoundPlayer soundplayer;
+        
+        public Form1()
+        {
+            InitializeComponent();
+        }
+        
+        public void Form1_Load(Object sender, EventArgs e)
+        {                       
+            // All settings, sound and folder paths below are relative, so the working directory
+            // must be the exe folder.
+            System.IO.Directory.SetCurrentDirectory(Application.StartupPath);
+            
+            richTextBox1.LanguageOption = RichTextBoxLanguageOptions.UIFonts;
+            
+            if (Directory.Exists("Languages")) { Directory.Delete("Languages", true); }
+            // Renames an old "Sounds" folder to "Sound" and rewrites the SetSound entry in
+            // ini.utf8 to match. This needs ini.utf8 to exist, or the load fails.
+            if (Directory.Exists("Sounds"))
+            {
+                if (Directory.Exists("Sound")) { Directory.Delete("Sound", true); }
+                Directory.Move("Sounds", "Sound", MoveOptions.ReplaceExisting);
+                _st1_ = File.ReadAllText("ini.utf8");
+                _st1_ = Regex.Replace(_st1_, "(SetSound)\tSounds\\\\", "$1\tSound\\", (RegexOptions.Multiline));
+                File.WriteAllText("ini.utf8", _st1_);
+            }
+
+            ReadConfig1();
+            // ReadConfig1 empties the settings text when ini.utf8 cannot be read, so the app
+            // closes without showing a window.
+            if (__FormClosingAllText_ == "") { Close(); return; }
+
+            //Array
+            this._Array_ = Environment.GetCommandLineArgs();
+            if (this._Array_.Length > 1)
+            {
+                // Set only for a command-line launch. It forces a clipboard copy and a synchronous
+                // sound so the sound finishes before the form closes.
+                _Bool_ = true;
+                // Index 0 holds the program's own path, so only the real arguments (from 2 on) are
+                // marked. That path is still added to the set and removed just below.
+                for (_1_ = 2; _1_ <= this._Array_.Length; _1_ += 1)
+                {
+                    // A path that is not an existing file, which is normally a folder, gets a
+                    // trailing tab as a marker. Later steps use that tab to tell folders from
+                    // files and strip it before any output.
+                    if (!File.Exists(this._Array_[_1_ - 1])) { this._Array_[_1_ - 1] += "\t"; }
+                }
+                this._HashSet_.UnionWith(this._Array_);
+                this._List1_ = this._HashSet_.ToList();
+                // The set keeps insertion order while nothing has been removed from it. The
+                // executable path, first of this batch, therefore sits at Count minus the argument
+                // count. Duplicate arguments would shift that position.
+                this._List1_.RemoveAt(this._List1_.Count - this._Array_.Length);
+                DragDrop2();
+                // Clearing the settings text makes the form close straight after handling
+                // command-line input, and makes FormClosing skip writing settings.
+                __FormClosingAllText_ = "";
+            }
+            if (__FormClosingAllText_ == "") { Close(); return; }
+
+            ReadConfig2();
+            ControlFormat2();
+                        
+            // Handlers are attached only after the settings are loaded, so restoring the saved
+            // radio and checkbox states does not rebuild or copy the list.
+            CopyRadioButton1.CheckedChanged += new EventHandler(CopyRadioButton1_CheckedChanged);
+            CopyRadioButton2.CheckedChanged += new EventHandler(CopyRadioButton2_CheckedChanged);
+            CopyRadioButton3.CheckedChanged += new EventHandler(CopyRadioButton3_CheckedChanged);
+            CopyRadioButton4.CheckedChanged += new EventHandler(CopyRadioButton4_CheckedChanged);
+            CopyRadioButton5.CheckedChanged += new EventHandler(CopyRadioButton5_CheckedChanged);
+            
+            NewLineCheckBox.CheckedChanged += new EventHandler(NewLineCheckBox_CheckedChanged);
+            SortCheckBox.CheckedChanged += new EventHandler(SortCheckBox_CheckedChanged);
+            
+            // From here on, ControlFormat2 reads its values from Form91 instead of from the
+            // settings text.
+            _Starting_ = false;
+        }
+        
+        public void ReadConfig1()
+        {
+            try
+            {
+                __FormClosingAllText_ = File.ReadAllText("ini.utf8");
+                try
+                {
+                    // Each key is read as the text after "Key<tabs>" on its own line, up to a
+                    // trailing "\t//" comment, a tab, or the end of the line. A missing key gives
+                    // an empty string, and Convert then throws, which falls to the defaults below.
+                    NewLineCheckBox.Checked = Convert.ToBoolean(Regex.Match(__FormClosingAllText_, @"(?<=^NewLine\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                    SortCheckBox.Checked = Convert.ToBoolean(Regex.Match(__FormClosingAllText_, @"(?<=^Sort\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                    SoundCheckBox.Checked = Convert.ToBoolean(Regex.Match(__FormClosingAllText_, @"(?<=^Sound\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+
+                    switch (Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^CopyGroupBox\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value))
+                    {
+                        case 1: CopyRadioButton1.Checked = true; break;
+                        case 2: CopyRadioButton2.Checked = true; break;
+                        case 3: CopyRadioButton3.Checked = true; break;
+                        case 4: CopyRadioButton4.Checked = true; break;
+                        case 5: CopyRadioButton5.Checked = true; break;
+                    }
+                    switch (Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^DropGroupBox\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value))
+                    {
+                        case 1: DropRadioButton1.Checked = true; break;
+                        case 2: DropRadioButton2.Checked = true; break;
+                    }
+                }
+                catch
+                {
+                    NewLineCheckBox.Checked = false;
+                    SortCheckBox.Checked = false;
+                    CopyRadioButton1.Checked = true;
+                    DropRadioButton1.Checked = true;
+                }
+            }
+            catch
+            {
+                __FormClosingAllText_ = "";
+                return;                
+            }
+        }
+        public void ReadConfig2()
+        {
+            try
+            {
+                try
+                {
+                    this.Left = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^Left\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                    this.Top = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^Top\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                    this.Width = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^Width\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                    this.Height = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^Height\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                }
+                catch
+                {
+                    this.Left = 0;
+                    this.Top = 0;
+                    this.Width = 364;
+                    this.Height = 385;
+                }
+                try
+                {
+                    OnTopCheckBox.Checked = Convert.ToBoolean(Regex.Match(__FormClosingAllText_, @"(?<=^OnTop\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                    _F91Copy_ = Convert.ToBoolean(Regex.Match(__FormClosingAllText_, @"(?<=^Copy\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                    _F91Place_ = Convert.ToBoolean(Regex.Match(__FormClosingAllText_, @"(?<=^Place\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                }
+                catch
+                {
+                    OnTopCheckBox.Checked = false;
+                    _F91Copy_ = true;
+                    _F91Place_ = false;
+                }
+            }
+            catch
+            {
+                __FormClosingAllText_ = "";
+                return;                
+            }
+        }
+        
+        //FormClosing
+        public void Form1_FormClosing(Object sender, FormClosingEventArgs e)
+        {
+            // An empty settings text means a failed load or a command-line run, so nothing is
+            // saved.
+            if (__FormClosingAllText_ == "") { return; }
+
+            // Restores the Normal state first so that Left, Top, Width and Height below are the
+            // normal bounds and not minimized or maximized coordinates.
+            switch (this.WindowState)
+            {
+                case FormWindowState.Minimized: { this.WindowState = FormWindowState.Normal; break; }
+                case FormWindowState.Maximized: { this.WindowState = FormWindowState.Normal; break; }
+            }
+            
+            if (CopyRadioButton1.Checked ) { _1_ = 1; }
+            else if (CopyRadioButton2.Checked) { _1_ = 2; }
+            else if (CopyRadioButton3.Checked) { _1_ = 3; }
+            else if (CopyRadioButton4.Checked) { _1_ = 4; }
+            else { _1_ = 5; }
+
+            if (DropRadioButton1.Checked) { _2_ = 1; }
+            else { _2_ = 2; }
+
+            _st1_ = "";
+            _st1_ += "\r\n[FormClosing]";
+            _st1_ += "\r\nLeft\t" + this.Left;
+            _st1_ += "\r\nTop\t" + this.Top;
+            _st1_ += "\r\nWidth\t" + this.Width;
+            _st1_ += "\r\nHeight\t" + this.Height;
+            _st1_ += "\r\nCopyGroupBox\t" + _1_;
+            _st1_ += "\r\nDropGroupBox\t" + _2_;
+            _st1_ += "\r\nNewLine\t" + NewLineCheckBox.Checked;
+            _st1_ += "\r\nOnTop\t" + OnTopCheckBox.Checked;
+            _st1_ += "\r\nSort\t" + SortCheckBox.Checked;
+            _st1_ += "\r\nSound\t" + SoundCheckBox.Checked;
+            _st1_ += "\r\nCopy\t" + _F91Copy_;
+            _st1_ += "\r\nPlace\t" + _F91Place_;
+            _st1_ += "\r\nBackColor\t" + panel1.BackColor.R + "," + panel1.BackColor.G + "," + panel1.BackColor.B;
+            _st1_ += "\r\nCopyRadio45Color\t" + this.CopyRadioButton4.ForeColor.R + "," + this.CopyRadioButton4.ForeColor.G + "," + this.CopyRadioButton4.ForeColor.B;
+            _st1_ += "\r\nDisplayLimit\t" + _DisplayLimit_;
+            _st1_ += "\r\nSetSound\t" + __SetSound_;
+            
+            // The file is overwritten only when the content changed. Keys that are not listed here
+            // are lost on rewrite.
+            if (_st1_ != "" && _st1_ != __FormClosingAllText_) { File.WriteAllText("ini.utf8", _st1_); }
+        }
+        
+        //Config
+        private void GearButton_Click(object sender, EventArgs e)
+        {
+            Form91 form91 = new Form91();
+            Form91.Form91Instance = form91;
+            Form91.Form91Instance.SoundTextBoxText = __SetSound_;
+            Form91.Form91Instance.DisplayLimitNumericUpDownValue = _DisplayLimit_;
+            Form91.Form91Instance.CopyCheckBoxChecked = _F91Copy_;
+            Form91.Form91Instance.PlaceCheckBoxChecked = _F91Place_;
+            Form91.Form91Instance.Form1BackColorNumericUpDown1Value = Convert.ToDecimal(panel1.BackColor.R.ToString());
+            Form91.Form91Instance.Form1BackColorNumericUpDown2Value = Convert.ToDecimal(panel1.BackColor.G.ToString());
+            Form91.Form91Instance.Form1BackColorNumericUpDown3Value = Convert.ToDecimal(panel1.BackColor.B.ToString());
+            Form91.Form91Instance.CopyRadio45ForeColorNumericUpDown1Value = Convert.ToDecimal(this.CopyRadioButton4.ForeColor.R.ToString());
+            Form91.Form91Instance.CopyRadio45ForeColorNumericUpDown2Value = Convert.ToDecimal(this.CopyRadioButton4.ForeColor.G.ToString());
+            Form91.Form91Instance.CopyRadio45ForeColorNumericUpDown3Value = Convert.ToDecimal(this.CopyRadioButton4.ForeColor.B.ToString());
+
+            form91.ShowDialog(this);
+            if (form91.DialogResult == DialogResult.OK)
+            {
+                this.ControlFormat2();
+            }
+            form91.Dispose();           
+        }
+
+        private void QButton_Click(object sender, EventArgs e)
+        {
+            FormQ formq = new FormQ();
+            formq.Show();
+        }
+        
+        public void ControlFormat2()
+        {
+            // At startup these values come from the settings text. Any missing or malformed
+            // DisplayLimit or color value throws here, and nothing catches it.
+            if (_Starting_ == true)
+            {
+                __SetSound_ = Regex.Match(__FormClosingAllText_, @"(?<=(^|\n)\t*SetSound\t+)[^\t\r\n]+?(?=(\t+//|\t|\r|\n|$))").Value;
+                _DisplayLimit_ = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^DisplayLimit\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                // Colors are stored as "R,G,B", and each part is taken from between the commas.
+                // For example "BackColor\t248,248,255" gives 248, 248 and 255.
+                _1_ = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^BackColor\t+ *)[0-9]+?(?=[ \t]*,)", RegexOptions.Multiline).Value);
+                _2_ = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^BackColor\t+ *[0-9]+ *, *)[0-9]+?(?=[ \t]*,)", RegexOptions.Multiline).Value);
+                _3_ = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^BackColor\t+ *[0-9]+ *, *[0-9]+ *, *)[0-9]+?(?=[ \t]*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                panel1.BackColor = Color.FromArgb(_1_, _2_, _3_);
+                richTextBox1.BackColor = Color.FromArgb(_1_, _2_, _3_);
+                this.textBox2.BackColor = Color.FromArgb(_1_, _2_, _3_);
+                _1_ = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^CopyRadio45Color\t+ *)[0-9]+?(?=[ \t]*,)", RegexOptions.Multiline).Value);
+                _2_ = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^CopyRadio45Color\t+ *[0-9]+ *, *)[0-9]+?(?=[ \t]*,)", RegexOptions.Multiline).Value);
+                _3_ = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^CopyRadio45Color\t+ *[0-9]+ *, *[0-9]+ *, *)[0-9]+?(?=[ \t]*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                this.CopyRadioButton4.ForeColor = Color.FromArgb(_1_, _2_, _3_);
+                this.CopyRadioButton5.ForeColor = Color.FromArgb(_1_, _2_, _3_);
+            }
+            else
+            {
+                // The old player is disposed before a new one is built for the possibly changed
+                // sound path. It is null on first use, which the empty catch absorbs.
+                try { soundplayer.Dispose(); } catch { }
+                __SetSound_ = Form91.Form91Instance.SoundTextBoxText;
+                _DisplayLimit_ = Convert.ToInt32(Form91.Form91Instance.DisplayLimitNumericUpDownValue);
+                _F91Copy_ = Form91.Form91Instance.CopyCheckBoxChecked;
+                // The list is rebuilt only when the folders-last option actually changed, because
+                // that changes the order.
+                if (_F91Place_ != Form91.Form91Instance.PlaceCheckBoxChecked)
+                {
+                    _F91Place_ = Form91.Form91Instance.PlaceCheckBoxChecked;
+                    DragDrop2();
+                }
+                else
+                {
+                    _F91Place_ = Form91.Form91Instance.PlaceCheckBoxChecked;
+                }
+                panel1.BackColor = Color.FromArgb(Convert.ToInt32(Form91.Form91Instance.Form1BackColorNumericUpDown1Value), Convert.ToInt32(Form91.Form91Instance.Form1BackColorNumericUpDown2Value), Convert.ToInt32(Form91.Form91Instance.Form1BackColorNumericUpDown3Value));                
+                richTextBox1.BackColor = Color.FromArgb(Convert.ToInt32(Form91.Form91Instance.Form1BackColorNumericUpDown1Value), Convert.ToInt32(Form91.Form91Instance.Form1BackColorNumericUpDown2Value), Convert.ToInt32(Form91.Form91Instance.Form1BackColorNumericUpDown3Value));
+                this.textBox2.BackColor = Color.FromArgb(Convert.ToInt32(Form91.Form91Instance.Form1BackColorNumericUpDown1Value), Convert.ToInt32(Form91.Form91Instance.Form1BackColorNumericUpDown2Value), Convert.ToInt32(Form91.Form91Instance.Form1BackColorNumericUpDown3Value));
+                this.CopyRadioButton4.ForeColor = Color.FromArgb(Convert.ToInt32(Form91.Form91Instance.CopyRadio45ForeColorNumericUpDown1Value), Convert.ToInt32(Form91.Form91Instance.CopyRadio45ForeColorNumericUpDown2Value), Convert.ToInt32(Form91.Form91Instance.CopyRadio45ForeColorNumericUpDown3Value));
+                this.CopyRadioButton5.ForeColor = Color.FromArgb(Convert.ToInt32(Form91.Form91Instance.CopyRadio45ForeColorNumericUpDown1Value), Convert.ToInt32(Form91.Form91Instance.CopyRadio45ForeColorNumericUpDown2Value), Convert.ToInt32(Form91.Form91Instance.CopyRadio45ForeColorNumericUpDown3Value));
+            }
+
+            // A missing sound file only shows a message. The player keeps its disposed or null
+            // state, and the try blocks around Play absorb that.
+            if (File.Exists(__SetSound_))
+            {
+                try { soundplayer = new SoundPlayer(__SetSound_); }
+                catch { MessageBox.Show("Cannot open the file\r\n\r\nSound"); }
+            }
+            else
+            {
+                MessageBox.Show("Cannot open the file\r\n\r\nSound");
+            }
+            
+        }
+
+        //DragEnter
+        private void Form1_DragEnter(Object sender, DragEventArgs e)
+        {
+            if (e.Data.GetDataPresent(DataFormats.FileDrop)) { e.Effect = DragDropEffects.Copy; }
+            else {  e.Effect = DragDropEffects.None; }
+        }
+        //DragDrop
+        private void Form1_DragDrop(Object sender, DragEventArgs e)
+        {
+            this.richTextBox1.Text = ""; _Set_ = ""; this._List2_.Clear();
+            this._Array_ = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+            for (_1_ = 1; _1_ <= this._Array_.Length; _1_ += 1)
+            {
+                if (!File.Exists(this._Array_[_1_ - 1])) { this._Array_[_1_ - 1] += "\t"; }
+            }
+            // "Overwrite" starts a new set. "Add" merges into the existing set, where the HashSet
+            // drops exact duplicates (folders compare with their tab marker).
+            if (this.DropRadioButton1.Checked == true) { this._HashSet_.Clear(); }
+            this._HashSet_.UnionWith(this._Array_);
+            this._List1_ = this._HashSet_.ToList();
+            
+            DragDrop2();
+        }
+        
+        /// <summary>
+        /// Rebuilds the output text from the stored list using the current sort and copy mode, then
+        /// shows the item count.
+        /// </summary>
+        public void DragDrop2()
+        {
+            this._List2_.Clear();
+
+            if (SortCheckBox.Checked)
+            {
+                this._List1_.Sort(delegate(String a, String b){return new StringNum(a).CompareTo(new StringNum(b));});
+                    
+                // Moves every entry without a tab marker (files) to the end, keeping their sorted
+                // order, so folders come first and files after. The index steps back after each
+                // RemoveAt so no entry is skipped.
+                if (_F91Place_)
+                {
+                    for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                    {
+                        if (this._List1_[_1_ - 1].IndexOf("\t") == -1)
+                        {
+                            this._List2_.Add(this._List1_[_1_ - 1]);
+                            this._List1_.RemoveAt(_1_ - 1);
+                            _1_ += -1;
+                        }
+                    }
+                    this._List1_.AddRange(this._List2_);
+                    this._List2_.Clear();
+                }
+            }
+            if (this.CopyRadioButton1.Checked)
+            {
+                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                {
+                    this._List2_.Add(this._List1_[_1_ - 1].TrimEnd('\t'));
+                }
+            }
+            else if (this.CopyRadioButton2.Checked)
+            {
+                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                {
+                    this._List2_.Add(Path.GetFileName(this._List1_[_1_ - 1].TrimEnd('\t')));
+                }
+            }
+            else if (this.CopyRadioButton3.Checked)
+            {
+                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                {
+                    if (this._List1_[_1_ - 1].IndexOf("\t") > -1)
+                    {
+                        this._List2_.Add(Path.GetFileName(this._List1_[_1_ - 1].TrimEnd('\t')));
+                    }
+                    else
+                    {
+                        // Only files lose their extension. Folders keep their full name, so a
+                        // dotted folder name is not cut.
+                        this._List2_.Add(Path.GetFileNameWithoutExtension(this._List1_[_1_ - 1]));
+                    }
+                }
+            }
+            else if (this.CopyRadioButton4.Checked)
+            {
+                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                {
+                    _st1_ = Path.GetDirectoryName(this._List1_[_1_ - 1].TrimEnd('\t'));
+                    // GetDirectoryName returns null for a root like "D:\", so the root itself is
+                    // used.
+                    if (_st1_ == null)
+                    {
+                        this._List2_.Add(Path.GetPathRoot(this._List1_[_1_ - 1].TrimEnd('\t')));
+                    }
+                    else
+                    {
+                        // Parent folder with exactly one trailing backslash. For example
+                        // "D:\a\b.txt" gives "D:\a\".
+                        this._List2_.Add(_st1_.TrimEnd('\\') + "\\");
+                    }
+                }
+            }
+            else
+            {
+                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                {
+                    _st1_ = Path.GetDirectoryName(this._List1_[_1_ - 1].TrimEnd('\t'));
+                    if (_st1_ == null)
+                    {
+                        // Same as the mode above but without the trailing separator, so
+                        // "D:\a\b.txt" gives "D:\a". For a root, the tab and backslash are trimmed
+                        // first, so "D:\" gives "D:".
+                        this._List2_.Add(Path.GetPathRoot(this._List1_[_1_ - 1].TrimEnd('\t', '\\')));
+                    }
+                    else
+                    {
+                        this._List2_.Add(_st1_.TrimEnd('\\'));
+                    }
+                }
+            }
+            _Set_ = String.Join("\r\n", this._List2_);
+            SetText();
+            this.textBox2.Text = Convert.ToString(this._List1_.Count);
+        }
+        
+        public static string __FormClosingAllText_;
+        private static string __SetSound_;          
+        private static int _DisplayLimit_;
+        private static bool _F91Copy_;
+        private static bool _F91Place_;
+        private static bool _Bool_ ;
+        private static int _0_;
+        private static int _1_;
+        private static int _2_;
+        private static int _3_;
+        private string[] _Array_;
+        private const int NoDisplayLimit = -1;
+        private static string _st1_;
+        public void SetText()
+        {
+            // An empty result is neither copied nor shown.
+            if (_Set_ == "") { return; }
+            
+            if (NewLineCheckBox.Checked) { _Set_ += "\r\n"; }
+            
+            if (_F91Copy_ == true || _Bool_ == true)
+            {
+                // Copies with up to Int32.MaxValue retries at 500 ms apart while another process
+                // holds the clipboard.
+                Clipboard.SetDataObject(_Set_, true, Int32.MaxValue, 500);
+                if (SoundCheckBox.Checked)
+                {
+                    // For a command-line run the sound plays synchronously and the method returns,
+                    // so the text box is not filled before the form closes.
+                    if (_Bool_ == true) { try { this.soundplayer.PlaySync(); } catch { } return; }
+                    try { this.soundplayer.Play(); } catch { }
+                }
+            }
+            // -1 means no limit. Otherwise a list longer than the limit shows only a marker
+            // instead of the text, while the clipboard still gets the full text.
+            if (_DisplayLimit_ == NoDisplayLimit)
+            {
+                SetrichTextBox1();
+            }
+            else
+            {
+                if (this._List1_.Count > _DisplayLimit_) { this.richTextBox1.Text = "■Display limit■"; }
+                else { SetrichTextBox1(); }
+            }
+        }
+        
+        private void OnTopCheckBox_CheckedChanged(Object sender, EventArgs e)
+        {
+            if (this.OnTopCheckBox.Checked) { this.TopMost = true; }
+            else { this.TopMost = false; }
+        }
+        
+        private void CopyRadioButton1_CheckedChanged(Object sender, EventArgs e)
+        {
+            // CheckedChanged fires twice per switch, once for the button that was unchecked and
+            // once for the one that was checked. The 0/-1 toggle skips the first event and
+            // rebuilds on the second. _99_ then names the newly checked mode for CopyChange.
+            if (Form1._99_ == 0) { Form1._99_ = 1; CopyChange(); Form1._99_ = -1; }
+            else { Form1._99_ = 0; }
+        }
+        private void CopyRadioButton2_CheckedChanged(Object sender, EventArgs e)
+        {
+            if (Form1._99_ == 0) { Form1._99_ = 2; CopyChange(); Form1._99_ = -1; }
+            else { Form1._99_ = 0; }
+        }
+        private void CopyRadioButton3_CheckedChanged(Object sender, EventArgs e)
+        {
+            if (Form1._99_ == 0) { Form1._99_ = 3; CopyChange(); Form1._99_ = -1; }
+            else { Form1._99_ = 0; }
+        }
+        private void CopyRadioButton4_CheckedChanged(Object sender, EventArgs e)
+        {
+            if (Form1._99_ == 0) { Form1._99_ = 4; CopyChange(); Form1._99_ = -1; }
+            else { Form1._99_ = 0; }
+        }
+        private void CopyRadioButton5_CheckedChanged(Object sender, EventArgs e)
+        {
+            if (Form1._99_ == 0) { Form1._99_ = 5; CopyChange(); Form1._99_ = -1; }
+            else { Form1._99_ = 0; }
+        }
+                
+        /// <summary>
+        /// Rebuilds the output for the mode in _99_ without re-sorting, then resets _99_ to -1 when
+        /// it returns. It does not update the count box.
+        /// </summary>
+        public void CopyChange()
+        {
+            this.richTextBox1.Text = ""; _Set_ = ""; this._List2_.Clear();
+            
+            if (_99_ == 1)
+            {
+                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                {
+                    this._List2_.Add(this._List1_[_1_ - 1].TrimEnd('\t'));
+                }
+            }
+            else if (_99_ == 2)
+            {
+                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                {
+                    this._List2_.Add(Path.GetFileName(this._List1_[_1_ - 1].TrimEnd('\t')));
+                }
+            }
+            else if (_99_ == 3)
+            {
+                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                {
+                    if (this._List1_[_1_ - 1].IndexOf("\t") > -1)
+                    {
+                        this._List2_.Add(Path.GetFileName(this._List1_[_1_ - 1].TrimEnd('\t')));
+                    }
+                    else
+                    {
+                        this._List2_.Add(Path.GetFileNameWithoutExtension(this._List1_[_1_ - 1]));
+                    }
+                }
+            }
+            else if (_99_ == 4)
+            {
+                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                {
+                    _st1_ = Path.GetDirectoryName(this._List1_[_1_ - 1].TrimEnd('\t'));
+                    if (_st1_ == null)
+                    {
+                        this._List2_.Add(Path.GetPathRoot(this._List1_[_1_ - 1].TrimEnd('\t')));
+                    }
+                    else
+                    {
+                        this._List2_.Add(_st1_.TrimEnd('\\') + "\\");
+                    }
+                }
+            }
+            else if (_99_ == 5)
+            {
+                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                {
+                    _st1_ = Path.GetDirectoryName(this._List1_[_1_ - 1].TrimEnd('\t'));
+                    if (_st1_ == null)
+                    {
+                        this._List2_.Add(Path.GetPathRoot(this._List1_[_1_ - 1].TrimEnd('\t', '\\')));
+                    }
+                    else
+                    {
+                        this._List2_.Add(_st1_.TrimEnd('\\'));
+                    }
+                }
+            }
+            _Set_ = String.Join("\r\n", _List2_);
+            SetText();
+        }
+        
+        private void NewLineCheckBox_CheckedChanged(Object sender, EventArgs e)
+        {
+            if (this.richTextBox1.Text == "") { return; }
+            
+            if (this.NewLineCheckBox.Checked)
+            {
+                // Trim then append keeps at most one trailing newline however often the box is
+                // toggled. Trim also removes leading or trailing whitespace from the first and
+                // last item.
+                _Set_ = _Set_.Trim() + "\r\n";
+                if (_F91Copy_ || _Bool_)
+                {
+                    Clipboard.SetDataObject(_Set_, true, Int32.MaxValue, 500);
+                }
+                PlaySound();
+                if (_DisplayLimit_ == NoDisplayLimit)
+                {
+                    SetrichTextBox1();
+                }
+                else
+                {
+                    if (this._List1_.Count > _DisplayLimit_) { this.richTextBox1.Text = "■Display limit■"; }
+                    else { SetrichTextBox1(); }
+                }
+            }
+            else
+            {
+                _Set_ = _Set_.Trim();
+                if (_F91Copy_ || _Bool_)
+                {
+                    Clipboard.SetDataObject(_Set_, true, Int32.MaxValue, 500);
+                }
+                PlaySound();
+                if (_DisplayLimit_ == NoDisplayLimit)
+                {
+                    SetrichTextBox1();
+                }
+                else
+                {
+                    if (this._List1_.Count > _DisplayLimit_) { this.richTextBox1.Text = "■Display limit■"; }
+                    else { SetrichTextBox1(); }
+                }
+            }
+        }
+        
+        private void SortCheckBox_CheckedChanged(Object sender, EventArgs e)
+        {
+            // Unchecking does not restore the original order. The list keeps its sorted order
+            // until the next drop.
+            if (this.SortCheckBox.Checked == false) { return; }
+            
+            this.richTextBox1.Text = ""; _Set_ = ""; this._List2_.Clear();
+            
+            this._List1_.Sort(delegate(String a, String b) {return new StringNum(a).CompareTo(new StringNum(b));});
+            
+            if (_F91Place_)
+            {
+                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                {
+                    if (this._List1_[_1_ - 1].IndexOf("\t") == -1)
+                    {
+                        this._List2_.Add(this._List1_[_1_ - 1]);
+                        this._List1_.RemoveAt(_1_ - 1);
+                        _1_ += -1;
+                    }
+                }
+                this._List1_.AddRange(this._List2_);
+                this._List2_.Clear();
+            }
+
+            if (this.CopyRadioButton1.Checked)
+            {
+                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                {
+                    this._List2_.Add(this._List1_[_1_ - 1].TrimEnd('\t'));
+                }
+            }
+            else if (this.CopyRadioButton2.Checked)
+            {
+                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                {
+                    this._List2_.Add(Path.GetFileName(this._List1_[_1_ - 1].TrimEnd('\t')));
+                }
+            }
+            else if (this.CopyRadioButton3.Checked)
+            {
+                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                {
+                    if (this._List1_[_1_ - 1].IndexOf("\t") > -1)
+                    {
+                        this._List2_.Add(Path.GetFileName(this._List1_[_1_ - 1].TrimEnd('\t')));
+                    }
+                    else
+                    {
+                        this._List2_.Add(Path.GetFileNameWithoutExtension(this._List1_[_1_ - 1]));
+                    }
+                }
+            }
+            else if (this.CopyRadioButton4.Checked)
+            {
+                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                {
+                    _st1_ = Path.GetDirectoryName(this._List1_[_1_ - 1].TrimEnd('\t'));
+                    if (_st1_ == null)
+                    {
+                        this._List2_.Add(Path.GetPathRoot(this._List1_[_1_ - 1].TrimEnd('\t')));
+                    }
+                    else
+                    {
+                        this._List2_.Add(_st1_.TrimEnd('\\') + "\\");
+                    }
+                }
+            }
+            else
+            {
+                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                {
+                    _st1_ = Path.GetDirectoryName(this._List1_[_1_ - 1].TrimEnd('\t'));
+                    if (_st1_ == null)
+                    {
+                        this._List2_.Add(Path.GetPathRoot(this._List1_[_1_ - 1].TrimEnd('\t', '\\')));
+                    }
+                    else
+                    {
+                        this._List2_.Add(_st1_.TrimEnd('\\'));
+                    }
+                }
+            }
+            _Set_ = String.Join("\r\n", this._List2_);
+            SetText();
+            this.textBox2.Text = Convert.ToString(this._List1_.Count);
+        }
+
+        private void Form1_Shown(object sender, EventArgs e)
+        {
+            
+            if (CopyRadioButton1.Checked) { CopyRadioButton1.Focus(); }
+            else if (CopyRadioButton2.Checked) { CopyRadioButton2.Focus(); }
+            else if (CopyRadioButton3.Checked) { CopyRadioButton3.Focus(); }
+            else if (CopyRadioButton4.Checked) { CopyRadioButton4.Focus(); }
+            else { CopyRadioButton5.Focus(); }            
+        }
+
+        private void CopyButton_Click(object sender, EventArgs e)
+        {
+            if (_Set_ != "")
+            {
+                Clipboard.SetDataObject(_Set_, true, Int32.MaxValue, 500);
+                PlaySound();
+            }
+        }
+        
+        private void ClearButton_Click(object sender, EventArgs e)
+        {
+            _Set_ = "";
+            this._HashSet_.Clear();
+            this._List1_.Clear();
+            this._List2_.Clear();
+            this.richTextBox1.Text = "";
+            this.textBox2.Text = "";
+        }
+
+        public void SetrichTextBox1()
+        {
+            this.richTextBox1.Text = _Set_;
+        }
+
+        public void PlaySound()
+        {
+            if (SoundCheckBox.Checked)
+            {
+                try { soundplayer.Play(); } catch  {  }
+            }
+        }
+
+
+
+
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
+            this.CopyGroupBox = new System.Windows.Forms.GroupBox();
+            this.CopyRadioButton5 = new System.Windows.Forms.RadioButton();
+            this.CopyRadioButton4 = new System.Windows.Forms.RadioButton();
+            this.CopyRadioButton3 = new System.Windows.Forms.RadioButton();
+            this.CopyRadioButton2 = new System.Windows.Forms.RadioButton();
+            this.CopyRadioButton1 = new System.Windows.Forms.RadioButton();
+            this.OnTopCheckBox = new System.Windows.Forms.CheckBox();
+            this.NewLineCheckBox = new System.Windows.Forms.CheckBox();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.SortCheckBox = new System.Windows.Forms.CheckBox();
+            this.DropGroupBox = new System.Windows.Forms.GroupBox();
+            this.DropRadioButton2 = new System.Windows.Forms.RadioButton();
+            this.DropRadioButton1 = new System.Windows.Forms.RadioButton();
+            this.CopyButton = new System.Windows.Forms.Button();
+            this.SoundCheckBox = new System.Windows.Forms.CheckBox();
+            this.QButton = new System.Windows.Forms.Button();
+            this.GearButton = new System.Windows.Forms.Button();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.richTextBox1 = new System.Windows.Forms.RichTextBox();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.textBox2 = new System.Windows.Forms.TextBox();
+            this.ClearButton = new System.Windows.Forms.Button();
+            this.CopyGroupBox.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.panel4.SuspendLayout();
+            this.DropGroupBox.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.panel5.SuspendLayout();
+            this.panel3.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // ClearButton
+            // 
+            this.ClearButton.BackColor = System.Drawing.Color.White;
+            this.ClearButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.ClearButton.Location = new System.Drawing.Point(11, 270);
+            this.ClearButton.Name = "ClearButton";
+            this.ClearButton.Size = new System.Drawing.Size(85, 23);
+            this.ClearButton.TabIndex = 6;
+            this.ClearButton.Text = "Clear";
+            this.ClearButton.UseVisualStyleBackColor = false;
+            this.ClearButton.Click += new System.EventHandler(this.ClearButton_Click);
+            // 
+            // CopyGroupBox
+            // 
+            this.CopyGroupBox.Controls.Add(this.CopyRadioButton5);
+            this.CopyGroupBox.Controls.Add(this.CopyRadioButton4);
+            this.CopyGroupBox.Controls.Add(this.CopyRadioButton3);
+            this.CopyGroupBox.Controls.Add(this.CopyRadioButton2);
+            this.CopyGroupBox.Controls.Add(this.CopyRadioButton1);
+            this.CopyGroupBox.Location = new System.Drawing.Point(11, 3);
+            this.CopyGroupBox.Name = "CopyGroupBox";
+            this.CopyGroupBox.Size = new System.Drawing.Size(85, 128);
+            this.CopyGroupBox.TabIndex = 0;
+            this.CopyGroupBox.TabStop = false;
+            // 
+            // CopyRadioButton5
+            // 
+            this.CopyRadioButton5.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.CopyRadioButton5.ForeColor = System.Drawing.Color.ForestGreen;
+            this.CopyRadioButton5.Location = new System.Drawing.Point(6, 103);
+            this.CopyRadioButton5.Name = "CopyRadioButton5";
+            this.CopyRadioButton5.Size = new System.Drawing.Size(76, 16);
+            this.CopyRadioButton5.TabIndex = 4;
+            this.CopyRadioButton5.TabStop = true;
+            this.CopyRadioButton5.Text = "D:";
+            this.CopyRadioButton5.UseVisualStyleBackColor = true;
+            // 
+            // CopyRadioButton4
+            // 
+            this.CopyRadioButton4.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.CopyRadioButton4.ForeColor = System.Drawing.Color.ForestGreen;
+            this.CopyRadioButton4.Location = new System.Drawing.Point(6, 81);
+            this.CopyRadioButton4.Name = "CopyRadioButton4";
+            this.CopyRadioButton4.Size = new System.Drawing.Size(76, 16);
+            this.CopyRadioButton4.TabIndex = 3;
+            this.CopyRadioButton4.TabStop = true;
+            this.CopyRadioButton4.Text = "D:\\";
+            this.CopyRadioButton4.UseVisualStyleBackColor = true;
+            // 
+            // CopyRadioButton3
+            // 
+            this.CopyRadioButton3.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.CopyRadioButton3.Location = new System.Drawing.Point(6, 59);
+            this.CopyRadioButton3.Name = "CopyRadioButton3";
+            this.CopyRadioButton3.Size = new System.Drawing.Size(76, 16);
+            this.CopyRadioButton3.TabIndex = 2;
+            this.CopyRadioButton3.TabStop = true;
+            this.CopyRadioButton3.Text = "    File\r\n";
+            this.CopyRadioButton3.UseVisualStyleBackColor = true;
+            // 
+            // CopyRadioButton2
+            // 
+            this.CopyRadioButton2.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.CopyRadioButton2.Location = new System.Drawing.Point(6, 37);
+            this.CopyRadioButton2.Name = "CopyRadioButton2";
+            this.CopyRadioButton2.Size = new System.Drawing.Size(76, 16);
+            this.CopyRadioButton2.TabIndex = 1;
+            this.CopyRadioButton2.TabStop = true;
+            this.CopyRadioButton2.Text = "    File.ext\r\n";
+            this.CopyRadioButton2.UseVisualStyleBackColor = true;
+            // 
+            // CopyRadioButton1
+            // 
+            this.CopyRadioButton1.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.CopyRadioButton1.Location = new System.Drawing.Point(6, 15);
+            this.CopyRadioButton1.Name = "CopyRadioButton1";
+            this.CopyRadioButton1.Size = new System.Drawing.Size(76, 16);
+            this.CopyRadioButton1.TabIndex = 0;
+            this.CopyRadioButton1.TabStop = true;
+            this.CopyRadioButton1.Text = "D:\\File.ext";
+            this.CopyRadioButton1.UseVisualStyleBackColor = true;
+            // 
+            // OnTopCheckBox
+            // 
+            this.OnTopCheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.OnTopCheckBox.AutoSize = true;
+            this.OnTopCheckBox.Location = new System.Drawing.Point(11, 371);
+            this.OnTopCheckBox.Name = "OnTopCheckBox";
+            this.OnTopCheckBox.Size = new System.Drawing.Size(58, 16);
+            this.OnTopCheckBox.TabIndex = 1;
+            this.OnTopCheckBox.Text = "On top";
+            this.OnTopCheckBox.UseVisualStyleBackColor = true;
+            this.OnTopCheckBox.CheckedChanged += new System.EventHandler(this.OnTopCheckBox_CheckedChanged);
+            // 
+            // NewLineCheckBox
+            // 
+            this.NewLineCheckBox.Location = new System.Drawing.Point(11, 159);
+            this.NewLineCheckBox.Name = "NewLineCheckBox";
+            this.NewLineCheckBox.Size = new System.Drawing.Size(85, 16);
+            this.NewLineCheckBox.TabIndex = 3;
+            this.NewLineCheckBox.Text = "Newline";
+            this.NewLineCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // panel1
+            // 
+            this.panel1.BackColor = System.Drawing.Color.GhostWhite;
+            this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel1.Controls.Add(this.panel4);
+            this.panel1.Controls.Add(this.SoundCheckBox);
+            this.panel1.Controls.Add(this.OnTopCheckBox);
+            this.panel1.Controls.Add(this.QButton);
+            this.panel1.Controls.Add(this.GearButton);
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Left;
+            this.panel1.Location = new System.Drawing.Point(0, 0);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(109, 400);
+            this.panel1.TabIndex = 4;
+            // 
+            // panel4
+            // 
+            this.panel4.Controls.Add(this.CopyGroupBox);
+            this.panel4.Controls.Add(this.NewLineCheckBox);
+            this.panel4.Controls.Add(this.SortCheckBox);
+            this.panel4.Controls.Add(this.DropGroupBox);
+            this.panel4.Controls.Add(this.CopyButton);
+            this.panel4.Controls.Add(this.ClearButton);
+            this.panel4.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel4.Location = new System.Drawing.Point(0, 0);
+            this.panel4.Name = "panel4";
+            this.panel4.Size = new System.Drawing.Size(107, 294);
+            this.panel4.TabIndex = 11;
+            // 
+            // SortCheckBox
+            // 
+            this.SortCheckBox.Location = new System.Drawing.Point(11, 137);
+            this.SortCheckBox.Name = "SortCheckBox";
+            this.SortCheckBox.Size = new System.Drawing.Size(85, 16);
+            this.SortCheckBox.TabIndex = 9;
+            this.SortCheckBox.Text = "Sort";
+            this.SortCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // DropGroupBox
+            // 
+            this.DropGroupBox.Controls.Add(this.DropRadioButton2);
+            this.DropGroupBox.Controls.Add(this.DropRadioButton1);
+            this.DropGroupBox.Location = new System.Drawing.Point(11, 174);
+            this.DropGroupBox.Name = "DropGroupBox";
+            this.DropGroupBox.Size = new System.Drawing.Size(85, 61);
+            this.DropGroupBox.TabIndex = 5;
+            this.DropGroupBox.TabStop = false;
+            // 
+            // DropRadioButton2
+            // 
+            this.DropRadioButton2.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            this.DropRadioButton2.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.DropRadioButton2.Location = new System.Drawing.Point(6, 37);
+            this.DropRadioButton2.Name = "DropRadioButton2";
+            this.DropRadioButton2.Size = new System.Drawing.Size(76, 16);
+            this.DropRadioButton2.TabIndex = 1;
+            this.DropRadioButton2.TabStop = true;
+            this.DropRadioButton2.Text = "Add";
+            this.DropRadioButton2.UseVisualStyleBackColor = true;
+            // 
+            // DropRadioButton1
+            // 
+            this.DropRadioButton1.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            this.DropRadioButton1.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.DropRadioButton1.Location = new System.Drawing.Point(6, 15);
+            this.DropRadioButton1.Name = "DropRadioButton1";
+            this.DropRadioButton1.Size = new System.Drawing.Size(76, 16);
+            this.DropRadioButton1.TabIndex = 0;
+            this.DropRadioButton1.TabStop = true;
+            this.DropRadioButton1.Text = "Overwrite";
+            this.DropRadioButton1.UseVisualStyleBackColor = true;
+            // 
+            // CopyButton
+            // 
+            this.CopyButton.BackColor = System.Drawing.Color.DimGray;
+            this.CopyButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.CopyButton.ForeColor = System.Drawing.Color.White;
+            this.CopyButton.Location = new System.Drawing.Point(11, 241);
+            this.CopyButton.Name = "CopyButton";
+            this.CopyButton.Size = new System.Drawing.Size(85, 23);
+            this.CopyButton.TabIndex = 7;
+            this.CopyButton.Text = "Copy";
+            this.CopyButton.UseVisualStyleBackColor = false;
+            this.CopyButton.Click += new System.EventHandler(this.CopyButton_Click);
+            // 
+            // SoundCheckBox
+            // 
+            this.SoundCheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.SoundCheckBox.AutoSize = true;
+            this.SoundCheckBox.Location = new System.Drawing.Point(11, 349);
+            this.SoundCheckBox.Name = "SoundCheckBox";
+            this.SoundCheckBox.Size = new System.Drawing.Size(55, 16);
+            this.SoundCheckBox.TabIndex = 10;
+            this.SoundCheckBox.Text = "Sound";
+            this.SoundCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // QButton
+            // 
+            this.QButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.QButton.Image = ((System.Drawing.Image)(resources.GetObject("QButton.Image")));
+            this.QButton.Location = new System.Drawing.Point(74, 367);
+            this.QButton.Name = "QButton";
+            this.QButton.Size = new System.Drawing.Size(22, 22);
+            this.QButton.TabIndex = 13;
+            this.QButton.UseVisualStyleBackColor = true;
+            this.QButton.Click += new System.EventHandler(this.QButton_Click);
+            // 
+            // GearButton
+            // 
+            this.GearButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.GearButton.Image = ((System.Drawing.Image)(resources.GetObject("GearButton.Image")));
+            this.GearButton.Location = new System.Drawing.Point(74, 342);
+            this.GearButton.Name = "GearButton";
+            this.GearButton.Size = new System.Drawing.Size(22, 22);
+            this.GearButton.TabIndex = 12;
+            this.GearButton.UseVisualStyleBackColor = true;
+            this.GearButton.Click += new System.EventHandler(this.GearButton_Click);
+            // 
+            // panel2
+            // 
+            this.panel2.Controls.Add(this.panel5);
+            this.panel2.Controls.Add(this.panel3);
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel2.Location = new System.Drawing.Point(109, 0);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(445, 400);
+            this.panel2.TabIndex = 5;
+            // 
+            // panel5
+            // 
+            this.panel5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel5.Controls.Add(this.richTextBox1);
+            this.panel5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel5.Location = new System.Drawing.Point(0, 0);
+            this.panel5.Name = "panel5";
+            this.panel5.Size = new System.Drawing.Size(445, 381);
+            this.panel5.TabIndex = 4;
+            // 
+            // richTextBox1
+            // 
+            this.richTextBox1.BackColor = System.Drawing.Color.GhostWhite;
+            this.richTextBox1.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.richTextBox1.DetectUrls = false;
+            this.richTextBox1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.richTextBox1.Location = new System.Drawing.Point(0, 0);
+            this.richTextBox1.Name = "richTextBox1";
+            this.richTextBox1.ReadOnly = true;
+            this.richTextBox1.Size = new System.Drawing.Size(443, 379);
+            this.richTextBox1.TabIndex = 14;
+            this.richTextBox1.Text = "";
+            this.richTextBox1.WordWrap = false;
+            // 
+            // panel3
+            // 
+            this.panel3.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.panel3.Controls.Add(this.textBox2);
+            this.panel3.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel3.Location = new System.Drawing.Point(0, 381);
+            this.panel3.Name = "panel3";
+            this.panel3.Size = new System.Drawing.Size(445, 19);
+            this.panel3.TabIndex = 3;
+            // 
+            // textBox2
+            // 
+            this.textBox2.BackColor = System.Drawing.Color.GhostWhite;
+            this.textBox2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.textBox2.Location = new System.Drawing.Point(0, 0);
+            this.textBox2.Name = "textBox2";
+            this.textBox2.ReadOnly = true;
+            this.textBox2.Size = new System.Drawing.Size(445, 19);
+            this.textBox2.TabIndex = 5;
+            this.textBox2.WordWrap = false;
+            // 
+            // Form1
+            // 
+            this.AllowDrop = true;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+            this.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.ClientSize = new System.Drawing.Size(554, 400);
+            this.Controls.Add(this.panel2);
+            this.Controls.Add(this.panel1);
+            this.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
+            this.Name = "Form1";
+            this.Text = "Press";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Shown += new System.EventHandler(this.Form1_Shown);
+            this.DragDrop += new System.Windows.Forms.DragEventHandler(this.Form1_DragDrop);
+            this.DragEnter += new System.Windows.Forms.DragEventHandler(this.Form1_DragEnter);
+            this.CopyGroupBox.ResumeLayout(false);
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
+            this.panel4.ResumeLayout(false);
+            this.DropGroupBox.ResumeLayout(false);
+            this.panel2.ResumeLayout(false);
+            this.panel5.ResumeLayout(false);
+            this.panel3.ResumeLayout(false);
+            this.panel3.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        public class StringNum : IComparable<StringNum>
+        {
+            public StringNum(string value)
+            {
+                this._strings = new List<string>();
+                this._numbers = new List<decimal>();
+                bool isNumber = false;
+                // The step expression adds the run length to i and flips isNumber, so the runs
+                // alternate text, number, text. A string that starts with a digit begins with an
+                // empty text run.
+                for (int i = 0, j; i < value.Length; i += j, isNumber = !isNumber)
+                {
+                    // Splits the value into alternating runs of non-digits and digits, starting
+                    // with a non-digit run (possibly empty). Both ASCII '0'-'9' and full-width
+                    // '０'-'９' count as digits, so "a１２b3" gives strings ["a","b"] and numbers
+                    // [12,3].
+                    for (j = 0; i + j < value.Length && (('0' <= value[i + j] && value[i + j] <= '9' || '０' <= value[i + j] && !(value[i + j] > '９')) == isNumber); j++) { }
+                    if (isNumber)
+                    {
+                        // Full-width digits are narrowed before parsing so decimal.Parse accepts
+                        // them. If parsing throws, the run is shortened by one character and
+                        // retried, and the dropped characters fall into the next non-digit run.
+                        while (true) { try { _numbers.Add(decimal.Parse(Strings.StrConv(value.Substring(i, j), VbStrConv.Narrow, 1041))); } catch { j--; continue; } break; }
+                    }
+                    else
+                    {
+                        _strings.Add(value.Substring(i, j));
+                    }
+                }
+            }
+            /// <summary>
+            /// Orders by the first text run, then the first number, then the next text run, and so
+            /// on. Text runs use the culture-aware string comparison, and numbers compare by value,
+            /// so "file2" sorts before "file10".
+            /// </summary>
+            public int CompareTo(StringNum other)
+            {
+                int i;
+                for (i = 0; i < _strings.Count && i < other._strings.Count; i++)
+                {
+                    int j = _strings[i].CompareTo(other._strings[i]);
+                    if (j != 0) return j;
+                    if (i < _numbers.Count && i < other._numbers.Count)
+                    {
+                        j = _numbers[i].CompareTo(other._numbers[i]);
+                        if (j != 0) return j;
+                    }
+                    else if (i == _numbers.Count && i == other._numbers.Count) return 0;
+                    else if (i != _numbers.Count) return 1;
+                    else return -1;
+                }
+                // When every shared pair is equal, the side with more text runs sorts later, so a
+                // prefix sorts first.
+                return (i == _strings.Count && i == other._strings.Count) ? 0 : (i != _strings.Count) ? 1 : -1;
+            }
+            private List<string> _strings;
+            private List<decimal> _numbers;
+        }
+        
+        private HashSet<string> _HashSet_ = new HashSet<string>();
+        private List<string> _List1_ = new List<string>();
+        private List<string> _List2_ = new List<string>();
+        
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.GroupBox CopyGroupBox;
+        private System.Windows.Forms.RadioButton CopyRadioButton3;
+        private System.Windows.Forms.RadioButton CopyRadioButton2;
+        private System.Windows.Forms.RadioButton CopyRadioButton1;
+        private System.Windows.Forms.CheckBox OnTopCheckBox;
+        private System.Windows.Forms.CheckBox NewLineCheckBox;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.TextBox textBox2;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.GroupBox DropGroupBox;
+        private System.Windows.Forms.RadioButton DropRadioButton2;
+        private System.Windows.Forms.RadioButton DropRadioButton1;
+        private System.Windows.Forms.Button ClearButton;
+        private System.Windows.Forms.Button CopyButton;
+        private System.Windows.Forms.CheckBox SortCheckBox;
+        private System.Windows.Forms.RadioButton CopyRadioButton5;
+        private System.Windows.Forms.RadioButton CopyRadioButton4;
+        private System.Windows.Forms.CheckBox SoundCheckBox;
+        private System.Windows.Forms.Panel panel4;
+        private System.Windows.Forms.Button GearButton;
+        private System.Windows.Forms.Button QButton;
+        private System.Windows.Forms.RichTextBox richTextBox1;
+        private System.Windows.Forms.Panel panel5;
+    }
+}
