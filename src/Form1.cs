@@ -47,6 +47,7 @@ namespace Press
             // ReadConfig1 empties the settings text when ini.utf8 cannot be read, so the app
             // closes without showing a window.
             if (__FormClosingAllText_ == "") { Close(); return; }
+            ControlFormat2();
 
             //Array
             this._Array_ = Environment.GetCommandLineArgs();
@@ -78,7 +79,6 @@ namespace Press
             if (__FormClosingAllText_ == "") { Close(); return; }
 
             ReadConfig2();
-            ControlFormat2();
                         
             // Handlers are attached only after the settings are loaded, so restoring the saved
             // radio and checkbox states does not rebuild or copy the list.
