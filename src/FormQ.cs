@@ -35,6 +35,7 @@ namespace Press
             this.HelpTextBox.Name = "HelpTextBox";
             this.HelpTextBox.ReadOnly = true;
             this.HelpTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.HelpTextBox.TabStop = false;
             this.HelpTextBox.Size = new System.Drawing.Size(440, 420);
             this.HelpTextBox.TabIndex = 0;
             this.HelpTextBox.Text =
@@ -44,11 +45,11 @@ namespace Press
                 "A command-line run copies the list, plays the sound when Sound is on, and closes without showing the window.\r\n" +
                 "\r\n" +
                 "The list\r\n" +
-                "  D:\\File.ext   full path\r\n" +
-                "  File.ext      name with extension\r\n" +
-                "  File          name without extension (a folder keeps its whole name)\r\n" +
-                "  D:\\           parent folder with the trailing \\\r\n" +
-                "  D:            parent folder without it\r\n" +
+                "  D:\\File.ext - the full path\r\n" +
+                "  File.ext - the name with its extension\r\n" +
+                "  File - the name without its extension (a folder keeps its whole name)\r\n" +
+                "  D:\\ - the parent folder with the trailing \\\r\n" +
+                "  D: - the parent folder without it\r\n" +
                 "Choosing another form rebuilds the list and copies it.\r\n" +
                 "\r\n" +
                 "Sort: natural order, so file2 comes before file10. With \"folders first\" in the settings, folders come before files. Unchecking Sort keeps the order until the next drop.\r\n" +
