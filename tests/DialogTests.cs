@@ -36,11 +36,10 @@ namespace Press.Tests
         public void GearSettingsApplyOnOkAndAreSaved()
         {
             string dir = Window.Folder("CopyGroupBox\t2", "Sort\tTrue");
-            Directory.CreateDirectory(Path.Combine(dir, "files", "zfolder"));
-            File.WriteAllText(Path.Combine(dir, "files", "afile"), "");
+            string files = Window.Files(dir, "afile", "zfolder/");
             File.WriteAllText(Path.Combine(dir, "other.wav"), "");
             Window window = Window.Start(dir);
-            window.Drop(Path.Combine(dir, "files", "afile"), Path.Combine(dir, "files", "zfolder"));
+            window.Drop(Path.Combine(files, "afile"), Path.Combine(files, "zfolder"));
             Assert.Equal("afile\nzfolder", window.List);
 
             Settings(window, "Form91CancelButton", "PlaceCheckBox", true, "DisplayLimitNumericUpDown", 1);

@@ -6,24 +6,11 @@ namespace Press.Tests
 {
     public class ListTests
     {
-        // A folder "files" beside ini.utf8 holding these files and folders; folders end with "/".
-        static string Make(string dir, params string[] names)
-        {
-            string files = Path.Combine(dir, "files");
-            Directory.CreateDirectory(files);
-            foreach (string name in names)
-            {
-                if (name.EndsWith("/")) { Directory.CreateDirectory(Path.Combine(files, name)); }
-                else { File.WriteAllText(Path.Combine(files, name), ""); }
-            }
-            return files;
-        }
-
         [Fact]
         public void DropListsAndCountsOverwritesOrAddsOnce()
         {
             string dir = Window.Folder("CopyGroupBox\t2");
-            string files = Make(dir, "a.txt", "b.txt", "c/");
+            string files = Window.Files(dir, "a.txt", "b.txt", "c/");
             Window window = Window.Start(dir);
 
             window.Drop(Path.Combine(files, "a.txt"), Path.Combine(files, "c"));
@@ -46,7 +33,7 @@ namespace Press.Tests
         public void EachFormRebuildsAndCopiesTheList()
         {
             string dir = Window.Folder();
-            string files = Make(dir, "File.ext", "dotted.folder/");
+            string files = Window.Files(dir, "File.ext", "dotted.folder/");
             Window window = Window.Start(dir);
             window.Drop(Path.Combine(files, "File.ext"), Path.Combine(files, "dotted.folder"));
             Assert.Equal(files + "/File.ext\r\n" + files + "/dotted.folder", Clipboard.GetText());
@@ -67,7 +54,7 @@ namespace Press.Tests
         public void SortIsNaturalAndStaysWhenUnchecked()
         {
             string dir = Window.Folder("CopyGroupBox\t2");
-            string files = Make(dir, "file10", "file2", "file\uFF13", "file");
+            string files = Window.Files(dir, "file10", "file2", "file\uFF13", "file");
             Window window = Window.Start(dir);
             window.Drop(Path.Combine(files, "file10"), Path.Combine(files, "file2"), Path.Combine(files, "file\uFF13"), Path.Combine(files, "file"));
             Assert.Equal("file10\nfile2\nfile\uFF13\nfile", window.List);
@@ -83,7 +70,7 @@ namespace Press.Tests
         public void NewlineEndsTheCopyWithExactlyOne()
         {
             string dir = Window.Folder("CopyGroupBox\t2");
-            string files = Make(dir, "a", "b");
+            string files = Window.Files(dir, "a", "b");
             Window window = Window.Start(dir);
             window.Drop(Path.Combine(files, "a"), Path.Combine(files, "b"));
 
@@ -101,7 +88,7 @@ namespace Press.Tests
         public void DisplayLimitShowsAMarkerAndCopiesAll()
         {
             string dir = Window.Folder("CopyGroupBox\t2", "DisplayLimit\t1");
-            string files = Make(dir, "a", "b");
+            string files = Window.Files(dir, "a", "b");
             Window window = Window.Start(dir);
 
             window.Drop(Path.Combine(files, "a"), Path.Combine(files, "b"));
@@ -116,7 +103,7 @@ namespace Press.Tests
         public void CopyAndClearButtons()
         {
             string dir = Window.Folder("CopyGroupBox\t2", "Copy\tFalse");
-            string files = Make(dir, "a");
+            string files = Window.Files(dir, "a");
             Window window = Window.Start(dir);
             Clipboard.SetText("before");
 

@@ -31,15 +31,14 @@ namespace Press.Tests
         }
 
         [Fact]
-        public void CommandLineListsPlaysTheSoundToItsEndAndLeavesIniAlone()
+        public void CommandLinePlaysTheSoundToItsEndAndLeavesIniAlone()
         {
             string dir = Window.Folder("Sound\tTrue", "Sort\tTrue", "CopyGroupBox\t2");
             File.WriteAllText(Path.Combine(dir, ".asoundrc"), "pcm.!default { type file; slave.pcm \"null\"; file \"" + Path.Combine(dir, "played.raw") + "\"; format \"raw\" }\n");
-            File.WriteAllText(Path.Combine(dir, "a.txt"), "");
-            Directory.CreateDirectory(Path.Combine(dir, "folder"));
+            string files = Window.Files(dir, "a.txt", "folder/");
             string ini = File.ReadAllText(Path.Combine(dir, "ini.utf8"));
 
-            Assert.Equal(0, Window.Run(dir, Path.Combine(dir, "a.txt"), Path.Combine(dir, "folder")));
+            Assert.Equal(0, Window.Run(dir, Path.Combine(files, "a.txt"), Path.Combine(files, "folder")));
 
             Assert.Equal(ini, File.ReadAllText(Path.Combine(dir, "ini.utf8")));
             // Press.wav is 2000 one-byte samples, all of which reach the sound device.
@@ -53,9 +52,9 @@ namespace Press.Tests
             Directory.Move(Path.Combine(dir, "Sound"), Path.Combine(dir, "Sounds"));
             // The rewritten SetSound is a Windows path, which Mono reads as one file name.
             File.Copy(Path.Combine(dir, "Sounds", "Press.wav"), Path.Combine(dir, "Sound\\Press.wav"));
-            File.WriteAllText(Path.Combine(dir, "a.txt"), "");
+            string files = Window.Files(dir, "a.txt");
 
-            Assert.Equal(0, Window.Run(dir, Path.Combine(dir, "a.txt")));
+            Assert.Equal(0, Window.Run(dir, Path.Combine(files, "a.txt")));
 
             Assert.False(Directory.Exists(Path.Combine(dir, "Sounds")));
             Assert.True(File.Exists(Path.Combine(dir, "Sound", "Press.wav")));

@@ -41,6 +41,19 @@ namespace Press.Tests
             return ini;
         }
 
+        /// <summary>A folder "files" in dir holding these files and folders; folders end with "/".</summary>
+        public static string Files(string dir, params string[] names)
+        {
+            string files = Path.Combine(dir, "files");
+            Directory.CreateDirectory(files);
+            foreach (string name in names)
+            {
+                if (name.EndsWith("/")) { Directory.CreateDirectory(Path.Combine(files, name)); }
+                else { File.WriteAllText(Path.Combine(files, name), ""); }
+            }
+            return files;
+        }
+
         /// <summary>
         /// Starts the window in the folder with the steps that Form1_Load takes when no paths are
         /// passed. Inside the test host Form1_Load itself would take the command-line branch, as
