@@ -47,6 +47,7 @@ namespace Press
             // ReadConfig1 empties the settings text when ini.utf8 cannot be read, so the app
             // closes without showing a window.
             if (__FormClosingAllText_ == "") { Close(); return; }
+            ReadConfig2();
             ControlFormat2();
 
             //Array
@@ -67,18 +68,15 @@ namespace Press
                 }
                 this._HashSet_.UnionWith(this._Array_);
                 this._List1_ = this._HashSet_.ToList();
-                // The set keeps insertion order while nothing has been removed from it. The
-                // executable path, first of this batch, therefore sits at Count minus the argument
-                // count. Duplicate arguments would shift that position.
-                this._List1_.RemoveAt(this._List1_.Count - this._Array_.Length);
+                // The executable path is removed by value, as duplicate arguments make the set
+                // smaller than the argument count.
+                this._List1_.Remove(this._Array_[0]);
                 DragDrop2();
                 // Clearing the settings text makes the form close straight after handling
                 // command-line input, and makes FormClosing skip writing settings.
                 __FormClosingAllText_ = "";
             }
             if (__FormClosingAllText_ == "") { Close(); return; }
-
-            ReadConfig2();
                         
             // Handlers are attached only after the settings are loaded, so restoring the saved
             // radio and checkbox states does not rebuild or copy the list.

@@ -38,7 +38,8 @@ namespace Press.Tests
             string files = Window.Files(dir, "a.txt", "folder/");
             string ini = File.ReadAllText(Path.Combine(dir, "ini.utf8"));
 
-            Assert.Equal(0, Window.Run(dir, Path.Combine(files, "a.txt"), Path.Combine(files, "folder")));
+            // A path given twice still gets the list made and the sound played.
+            Assert.Equal(0, Window.Run(dir, Path.Combine(files, "a.txt"), Path.Combine(files, "folder"), Path.Combine(files, "a.txt")));
 
             Assert.Equal(ini, File.ReadAllText(Path.Combine(dir, "ini.utf8")));
             // Press.wav is 2000 one-byte samples, all of which reach the sound device.

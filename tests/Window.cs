@@ -65,8 +65,8 @@ namespace Press.Tests
             typeof(Form1).GetField("_Starting_", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
             Window window = new Window();
             window.ReadConfig1();
-            window.ControlFormat2();
             window.ReadConfig2();
+            window.ControlFormat2();
             foreach (string name in new[] { "CopyRadioButton1", "CopyRadioButton2", "CopyRadioButton3", "CopyRadioButton4", "CopyRadioButton5", "NewLineCheckBox", "SortCheckBox" })
             {
                 Control box = window.Find(name);
