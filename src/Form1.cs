@@ -12,9 +12,9 @@ namespace Press
 {
     public class Form1 : Form
     {
-        private static bool _Starting_ = true;
-        private static int _99_ = -1;
-        private static string _Set_ = "";
+        private static bool _starting = true;
+        private static int _copyMode = -1;
+        private static string _listText = "";
         
         public SoundPlayer soundplayer;
         
@@ -46,37 +46,36 @@ namespace Press
             ReadConfig1();
             // ReadConfig1 empties the settings text when ini.utf8 cannot be read, so the app
             // closes without showing a window.
-            if (__FormClosingAllText_ == "") { Close(); return; }
+            if (SettingsText == "") { Close(); return; }
             ReadConfig2();
             ControlFormat2();
 
-            //Array
-            this._Array_ = Environment.GetCommandLineArgs();
-            if (this._Array_.Length > 1)
+            this._inputPaths = Environment.GetCommandLineArgs();
+            if (this._inputPaths.Length > 1)
             {
                 // Set only for a command-line launch. It forces a clipboard copy and a synchronous
                 // sound so the sound finishes before the form closes.
-                _Bool_ = true;
+                _commandLine = true;
                 // Index 0 holds the program's own path, so only the real arguments (from 2 on) are
                 // marked. That path is still added to the set and removed just below.
-                for (_1_ = 2; _1_ <= this._Array_.Length; _1_ += 1)
+                for (_1_ = 2; _1_ <= this._inputPaths.Length; _1_ += 1)
                 {
                     // A path that is not an existing file, which is normally a folder, gets a
                     // trailing tab as a marker. Later steps use that tab to tell folders from
                     // files and strip it before any output.
-                    if (!File.Exists(this._Array_[_1_ - 1])) { this._Array_[_1_ - 1] += "\t"; }
+                    if (!File.Exists(this._inputPaths[_1_ - 1])) { this._inputPaths[_1_ - 1] += "\t"; }
                 }
-                this._HashSet_.UnionWith(this._Array_);
-                this._List1_ = this._HashSet_.ToList();
+                this._pathSet.UnionWith(this._inputPaths);
+                this._paths = this._pathSet.ToList();
                 // The executable path is removed by value, as duplicate arguments make the set
                 // smaller than the argument count.
-                this._List1_.Remove(this._Array_[0]);
+                this._paths.Remove(this._inputPaths[0]);
                 DragDrop2();
                 // Clearing the settings text makes the form close straight after handling
                 // command-line input, and makes FormClosing skip writing settings.
-                __FormClosingAllText_ = "";
+                SettingsText = "";
             }
-            if (__FormClosingAllText_ == "") { Close(); return; }
+            if (SettingsText == "") { Close(); return; }
                         
             // Handlers are attached only after the settings are loaded, so restoring the saved
             // radio and checkbox states does not rebuild or copy the list.
@@ -91,24 +90,24 @@ namespace Press
             
             // From here on, ControlFormat2 reads its values from Form91 instead of from the
             // settings text.
-            _Starting_ = false;
+            _starting = false;
         }
         
         public void ReadConfig1()
         {
             try
             {
-                __FormClosingAllText_ = File.ReadAllText("ini.utf8");
+                SettingsText = File.ReadAllText("ini.utf8");
                 try
                 {
                     // Each key is read as the text after "Key<tabs>" on its own line, up to a
                     // trailing "\t//" comment, a tab, or the end of the line. A missing key gives
                     // an empty string, and Convert then throws, which falls to the defaults below.
-                    NewLineCheckBox.Checked = Convert.ToBoolean(Regex.Match(__FormClosingAllText_, @"(?<=^NewLine\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
-                    SortCheckBox.Checked = Convert.ToBoolean(Regex.Match(__FormClosingAllText_, @"(?<=^Sort\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
-                    SoundCheckBox.Checked = Convert.ToBoolean(Regex.Match(__FormClosingAllText_, @"(?<=^Sound\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                    NewLineCheckBox.Checked = Convert.ToBoolean(Regex.Match(SettingsText, @"(?<=^NewLine\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                    SortCheckBox.Checked = Convert.ToBoolean(Regex.Match(SettingsText, @"(?<=^Sort\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                    SoundCheckBox.Checked = Convert.ToBoolean(Regex.Match(SettingsText, @"(?<=^Sound\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
 
-                    switch (Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^CopyGroupBox\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value))
+                    switch (Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^CopyGroupBox\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value))
                     {
                         case 1: CopyRadioButton1.Checked = true; break;
                         case 2: CopyRadioButton2.Checked = true; break;
@@ -116,7 +115,7 @@ namespace Press
                         case 4: CopyRadioButton4.Checked = true; break;
                         case 5: CopyRadioButton5.Checked = true; break;
                     }
-                    switch (Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^DropGroupBox\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value))
+                    switch (Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^DropGroupBox\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value))
                     {
                         case 1: DropRadioButton1.Checked = true; break;
                         case 2: DropRadioButton2.Checked = true; break;
@@ -132,7 +131,7 @@ namespace Press
             }
             catch
             {
-                __FormClosingAllText_ = "";
+                SettingsText = "";
                 return;                
             }
         }
@@ -142,10 +141,10 @@ namespace Press
             {
                 try
                 {
-                    this.Left = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^Left\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
-                    this.Top = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^Top\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
-                    this.Width = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^Width\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
-                    this.Height = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^Height\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                    this.Left = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^Left\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                    this.Top = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^Top\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                    this.Width = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^Width\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                    this.Height = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^Height\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
                 }
                 catch
                 {
@@ -156,20 +155,20 @@ namespace Press
                 }
                 try
                 {
-                    OnTopCheckBox.Checked = Convert.ToBoolean(Regex.Match(__FormClosingAllText_, @"(?<=^OnTop\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
-                    _F91Copy_ = Convert.ToBoolean(Regex.Match(__FormClosingAllText_, @"(?<=^Copy\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
-                    _F91Place_ = Convert.ToBoolean(Regex.Match(__FormClosingAllText_, @"(?<=^Place\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                    OnTopCheckBox.Checked = Convert.ToBoolean(Regex.Match(SettingsText, @"(?<=^OnTop\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                    _autoCopy = Convert.ToBoolean(Regex.Match(SettingsText, @"(?<=^Copy\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                    _foldersFirst = Convert.ToBoolean(Regex.Match(SettingsText, @"(?<=^Place\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
                 }
                 catch
                 {
                     OnTopCheckBox.Checked = false;
-                    _F91Copy_ = true;
-                    _F91Place_ = false;
+                    _autoCopy = true;
+                    _foldersFirst = false;
                 }
             }
             catch
             {
-                __FormClosingAllText_ = "";
+                SettingsText = "";
                 return;                
             }
         }
@@ -179,7 +178,7 @@ namespace Press
         {
             // An empty settings text means a failed load or a command-line run, so nothing is
             // saved.
-            if (__FormClosingAllText_ == "") { return; }
+            if (SettingsText == "") { return; }
 
             // Restores the Normal state first so that Left, Top, Width and Height below are the
             // normal bounds and not minimized or maximized coordinates.
@@ -210,16 +209,16 @@ namespace Press
             _st1_ += "\r\nOnTop\t" + OnTopCheckBox.Checked;
             _st1_ += "\r\nSort\t" + SortCheckBox.Checked;
             _st1_ += "\r\nSound\t" + SoundCheckBox.Checked;
-            _st1_ += "\r\nCopy\t" + _F91Copy_;
-            _st1_ += "\r\nPlace\t" + _F91Place_;
+            _st1_ += "\r\nCopy\t" + _autoCopy;
+            _st1_ += "\r\nPlace\t" + _foldersFirst;
             _st1_ += "\r\nBackColor\t" + panel1.BackColor.R + "," + panel1.BackColor.G + "," + panel1.BackColor.B;
             _st1_ += "\r\nCopyRadio45Color\t" + this.CopyRadioButton4.ForeColor.R + "," + this.CopyRadioButton4.ForeColor.G + "," + this.CopyRadioButton4.ForeColor.B;
-            _st1_ += "\r\nDisplayLimit\t" + _DisplayLimit_;
-            _st1_ += "\r\nSetSound\t" + __SetSound_;
+            _st1_ += "\r\nDisplayLimit\t" + _displayLimit;
+            _st1_ += "\r\nSetSound\t" + _soundFile;
             
             // The file is overwritten only when the content changed. Keys that are not listed here
             // are lost on rewrite.
-            if (_st1_ != "" && _st1_ != __FormClosingAllText_) { File.WriteAllText("ini.utf8", _st1_); }
+            if (_st1_ != "" && _st1_ != SettingsText) { File.WriteAllText("ini.utf8", _st1_); }
         }
         
         //Config
@@ -227,10 +226,10 @@ namespace Press
         {
             Form91 form91 = new Form91();
             Form91.Form91Instance = form91;
-            Form91.Form91Instance.SoundTextBoxText = __SetSound_;
-            Form91.Form91Instance.DisplayLimitNumericUpDownValue = _DisplayLimit_;
-            Form91.Form91Instance.CopyCheckBoxChecked = _F91Copy_;
-            Form91.Form91Instance.PlaceCheckBoxChecked = _F91Place_;
+            Form91.Form91Instance.SoundTextBoxText = _soundFile;
+            Form91.Form91Instance.DisplayLimitNumericUpDownValue = _displayLimit;
+            Form91.Form91Instance.CopyCheckBoxChecked = _autoCopy;
+            Form91.Form91Instance.PlaceCheckBoxChecked = _foldersFirst;
             Form91.Form91Instance.Form1BackColorNumericUpDown1Value = Convert.ToDecimal(panel1.BackColor.R.ToString());
             Form91.Form91Instance.Form1BackColorNumericUpDown2Value = Convert.ToDecimal(panel1.BackColor.G.ToString());
             Form91.Form91Instance.Form1BackColorNumericUpDown3Value = Convert.ToDecimal(panel1.BackColor.B.ToString());
@@ -256,21 +255,21 @@ namespace Press
         {
             // At startup these values come from the settings text. Any missing or malformed
             // DisplayLimit or color value throws here, and nothing catches it.
-            if (_Starting_ == true)
+            if (_starting == true)
             {
-                __SetSound_ = Regex.Match(__FormClosingAllText_, @"(?<=(^|\n)\t*SetSound\t+)[^\t\r\n]+?(?=(\t+//|\t|\r|\n|$))").Value;
-                _DisplayLimit_ = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^DisplayLimit\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                _soundFile = Regex.Match(SettingsText, @"(?<=(^|\n)\t*SetSound\t+)[^\t\r\n]+?(?=(\t+//|\t|\r|\n|$))").Value;
+                _displayLimit = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^DisplayLimit\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
                 // Colors are stored as "R,G,B", and each part is taken from between the commas.
                 // For example "BackColor\t248,248,255" gives 248, 248 and 255.
-                _1_ = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^BackColor\t+ *)[0-9]+?(?=[ \t]*,)", RegexOptions.Multiline).Value);
-                _2_ = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^BackColor\t+ *[0-9]+ *, *)[0-9]+?(?=[ \t]*,)", RegexOptions.Multiline).Value);
-                _3_ = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^BackColor\t+ *[0-9]+ *, *[0-9]+ *, *)[0-9]+?(?=[ \t]*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                _1_ = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^BackColor\t+ *)[0-9]+?(?=[ \t]*,)", RegexOptions.Multiline).Value);
+                _2_ = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^BackColor\t+ *[0-9]+ *, *)[0-9]+?(?=[ \t]*,)", RegexOptions.Multiline).Value);
+                _3_ = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^BackColor\t+ *[0-9]+ *, *[0-9]+ *, *)[0-9]+?(?=[ \t]*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
                 panel1.BackColor = Color.FromArgb(_1_, _2_, _3_);
                 richTextBox1.BackColor = Color.FromArgb(_1_, _2_, _3_);
                 this.textBox2.BackColor = Color.FromArgb(_1_, _2_, _3_);
-                _1_ = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^CopyRadio45Color\t+ *)[0-9]+?(?=[ \t]*,)", RegexOptions.Multiline).Value);
-                _2_ = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^CopyRadio45Color\t+ *[0-9]+ *, *)[0-9]+?(?=[ \t]*,)", RegexOptions.Multiline).Value);
-                _3_ = Convert.ToInt32(Regex.Match(__FormClosingAllText_, @"(?<=^CopyRadio45Color\t+ *[0-9]+ *, *[0-9]+ *, *)[0-9]+?(?=[ \t]*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                _1_ = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^CopyRadio45Color\t+ *)[0-9]+?(?=[ \t]*,)", RegexOptions.Multiline).Value);
+                _2_ = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^CopyRadio45Color\t+ *[0-9]+ *, *)[0-9]+?(?=[ \t]*,)", RegexOptions.Multiline).Value);
+                _3_ = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^CopyRadio45Color\t+ *[0-9]+ *, *[0-9]+ *, *)[0-9]+?(?=[ \t]*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
                 this.CopyRadioButton4.ForeColor = Color.FromArgb(_1_, _2_, _3_);
                 this.CopyRadioButton5.ForeColor = Color.FromArgb(_1_, _2_, _3_);
             }
@@ -279,19 +278,19 @@ namespace Press
                 // The old player is disposed before a new one is built for the possibly changed
                 // sound path. It is null on first use, which the empty catch absorbs.
                 try { soundplayer.Dispose(); } catch { }
-                __SetSound_ = Form91.Form91Instance.SoundTextBoxText;
-                _DisplayLimit_ = Convert.ToInt32(Form91.Form91Instance.DisplayLimitNumericUpDownValue);
-                _F91Copy_ = Form91.Form91Instance.CopyCheckBoxChecked;
-                // The list is rebuilt only when the folders-last option actually changed, because
+                _soundFile = Form91.Form91Instance.SoundTextBoxText;
+                _displayLimit = Convert.ToInt32(Form91.Form91Instance.DisplayLimitNumericUpDownValue);
+                _autoCopy = Form91.Form91Instance.CopyCheckBoxChecked;
+                // The list is rebuilt only when the folders-first option actually changed, because
                 // that changes the order.
-                if (_F91Place_ != Form91.Form91Instance.PlaceCheckBoxChecked)
+                if (_foldersFirst != Form91.Form91Instance.PlaceCheckBoxChecked)
                 {
-                    _F91Place_ = Form91.Form91Instance.PlaceCheckBoxChecked;
+                    _foldersFirst = Form91.Form91Instance.PlaceCheckBoxChecked;
                     DragDrop2();
                 }
                 else
                 {
-                    _F91Place_ = Form91.Form91Instance.PlaceCheckBoxChecked;
+                    _foldersFirst = Form91.Form91Instance.PlaceCheckBoxChecked;
                 }
                 panel1.BackColor = Color.FromArgb(Convert.ToInt32(Form91.Form91Instance.Form1BackColorNumericUpDown1Value), Convert.ToInt32(Form91.Form91Instance.Form1BackColorNumericUpDown2Value), Convert.ToInt32(Form91.Form91Instance.Form1BackColorNumericUpDown3Value));                
                 richTextBox1.BackColor = Color.FromArgb(Convert.ToInt32(Form91.Form91Instance.Form1BackColorNumericUpDown1Value), Convert.ToInt32(Form91.Form91Instance.Form1BackColorNumericUpDown2Value), Convert.ToInt32(Form91.Form91Instance.Form1BackColorNumericUpDown3Value));
@@ -302,9 +301,9 @@ namespace Press
 
             // A missing sound file only shows a message. The player keeps its disposed or null
             // state, and the try blocks around Play absorb that.
-            if (File.Exists(__SetSound_))
+            if (File.Exists(_soundFile))
             {
-                try { soundplayer = new SoundPlayer(__SetSound_); }
+                try { soundplayer = new SoundPlayer(_soundFile); }
                 catch { MessageBox.Show("Cannot open the file\r\n\r\nSound"); }
             }
             else
@@ -323,17 +322,17 @@ namespace Press
         //DragDrop
         private void Form1_DragDrop(Object sender, DragEventArgs e)
         {
-            this.richTextBox1.Text = ""; _Set_ = ""; this._List2_.Clear();
-            this._Array_ = (string[])e.Data.GetData(DataFormats.FileDrop, false);
-            for (_1_ = 1; _1_ <= this._Array_.Length; _1_ += 1)
+            this.richTextBox1.Text = ""; _listText = ""; this._lines.Clear();
+            this._inputPaths = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+            for (_1_ = 1; _1_ <= this._inputPaths.Length; _1_ += 1)
             {
-                if (!File.Exists(this._Array_[_1_ - 1])) { this._Array_[_1_ - 1] += "\t"; }
+                if (!File.Exists(this._inputPaths[_1_ - 1])) { this._inputPaths[_1_ - 1] += "\t"; }
             }
             // "Overwrite" starts a new set. "Add" merges into the existing set, where the HashSet
             // drops exact duplicates (folders compare with their tab marker).
-            if (this.DropRadioButton1.Checked == true) { this._HashSet_.Clear(); }
-            this._HashSet_.UnionWith(this._Array_);
-            this._List1_ = this._HashSet_.ToList();
+            if (this.DropRadioButton1.Checked == true) { this._pathSet.Clear(); }
+            this._pathSet.UnionWith(this._inputPaths);
+            this._paths = this._pathSet.ToList();
             
             DragDrop2();
         }
@@ -344,144 +343,144 @@ namespace Press
         /// </summary>
         public void DragDrop2()
         {
-            this._List2_.Clear();
+            this._lines.Clear();
 
             if (SortCheckBox.Checked)
             {
-                this._List1_.Sort(delegate(String a, String b){return new StringNum(a).CompareTo(new StringNum(b));});
+                this._paths.Sort(delegate(String a, String b){return new StringNum(a).CompareTo(new StringNum(b));});
                     
                 // Moves every entry without a tab marker (files) to the end, keeping their sorted
                 // order, so folders come first and files after. The index steps back after each
                 // RemoveAt so no entry is skipped.
-                if (_F91Place_)
+                if (_foldersFirst)
                 {
-                    for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                    for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
                     {
-                        if (this._List1_[_1_ - 1].IndexOf("\t") == -1)
+                        if (this._paths[_1_ - 1].IndexOf("\t") == -1)
                         {
-                            this._List2_.Add(this._List1_[_1_ - 1]);
-                            this._List1_.RemoveAt(_1_ - 1);
+                            this._lines.Add(this._paths[_1_ - 1]);
+                            this._paths.RemoveAt(_1_ - 1);
                             _1_ += -1;
                         }
                     }
-                    this._List1_.AddRange(this._List2_);
-                    this._List2_.Clear();
+                    this._paths.AddRange(this._lines);
+                    this._lines.Clear();
                 }
             }
             if (this.CopyRadioButton1.Checked)
             {
-                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
                 {
-                    this._List2_.Add(this._List1_[_1_ - 1].TrimEnd('\t'));
+                    this._lines.Add(this._paths[_1_ - 1].TrimEnd('\t'));
                 }
             }
             else if (this.CopyRadioButton2.Checked)
             {
-                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
                 {
-                    this._List2_.Add(Path.GetFileName(this._List1_[_1_ - 1].TrimEnd('\t')));
+                    this._lines.Add(Path.GetFileName(this._paths[_1_ - 1].TrimEnd('\t')));
                 }
             }
             else if (this.CopyRadioButton3.Checked)
             {
-                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
                 {
-                    if (this._List1_[_1_ - 1].IndexOf("\t") > -1)
+                    if (this._paths[_1_ - 1].IndexOf("\t") > -1)
                     {
-                        this._List2_.Add(Path.GetFileName(this._List1_[_1_ - 1].TrimEnd('\t')));
+                        this._lines.Add(Path.GetFileName(this._paths[_1_ - 1].TrimEnd('\t')));
                     }
                     else
                     {
                         // Only files lose their extension. Folders keep their full name, so a
                         // dotted folder name is not cut.
-                        this._List2_.Add(Path.GetFileNameWithoutExtension(this._List1_[_1_ - 1]));
+                        this._lines.Add(Path.GetFileNameWithoutExtension(this._paths[_1_ - 1]));
                     }
                 }
             }
             else if (this.CopyRadioButton4.Checked)
             {
-                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
                 {
-                    _st1_ = Path.GetDirectoryName(this._List1_[_1_ - 1].TrimEnd('\t'));
+                    _st1_ = Path.GetDirectoryName(this._paths[_1_ - 1].TrimEnd('\t'));
                     // GetDirectoryName returns null for a root like "D:\", so the root itself is
                     // used.
                     if (_st1_ == null)
                     {
-                        this._List2_.Add(Path.GetPathRoot(this._List1_[_1_ - 1].TrimEnd('\t')));
+                        this._lines.Add(Path.GetPathRoot(this._paths[_1_ - 1].TrimEnd('\t')));
                     }
                     else
                     {
                         // Parent folder with exactly one trailing backslash. For example
                         // "D:\a\b.txt" gives "D:\a\".
-                        this._List2_.Add(_st1_.TrimEnd('\\') + "\\");
+                        this._lines.Add(_st1_.TrimEnd('\\') + "\\");
                     }
                 }
             }
             else
             {
-                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
                 {
-                    _st1_ = Path.GetDirectoryName(this._List1_[_1_ - 1].TrimEnd('\t'));
+                    _st1_ = Path.GetDirectoryName(this._paths[_1_ - 1].TrimEnd('\t'));
                     if (_st1_ == null)
                     {
                         // Same as the mode above but without the trailing separator, so
                         // "D:\a\b.txt" gives "D:\a". For a root, the tab and backslash are trimmed
                         // first, so "D:\" gives "D:".
-                        this._List2_.Add(Path.GetPathRoot(this._List1_[_1_ - 1].TrimEnd('\t', '\\')));
+                        this._lines.Add(Path.GetPathRoot(this._paths[_1_ - 1].TrimEnd('\t', '\\')));
                     }
                     else
                     {
-                        this._List2_.Add(_st1_.TrimEnd('\\'));
+                        this._lines.Add(_st1_.TrimEnd('\\'));
                     }
                 }
             }
-            _Set_ = String.Join("\r\n", this._List2_);
+            _listText = String.Join("\r\n", this._lines);
             SetText();
-            this.textBox2.Text = Convert.ToString(this._List1_.Count);
+            this.textBox2.Text = Convert.ToString(this._paths.Count);
         }
         
-        public static string __FormClosingAllText_;
-        private static string __SetSound_;          
-        private static int _DisplayLimit_;
-        private static bool _F91Copy_;
-        private static bool _F91Place_;
-        private static bool _Bool_ ;
+        public static string SettingsText;
+        private static string _soundFile;          
+        private static int _displayLimit;
+        private static bool _autoCopy;
+        private static bool _foldersFirst;
+        private static bool _commandLine ;
         private static int _0_;
         private static int _1_;
         private static int _2_;
         private static int _3_;
-        private string[] _Array_;
+        private string[] _inputPaths;
         private const int NoDisplayLimit = -1;
         private static string _st1_;
         public void SetText()
         {
             // An empty result is neither copied nor shown.
-            if (_Set_ == "") { return; }
+            if (_listText == "") { return; }
             
-            if (NewLineCheckBox.Checked) { _Set_ += "\r\n"; }
+            if (NewLineCheckBox.Checked) { _listText += "\r\n"; }
             
-            if (_F91Copy_ == true || _Bool_ == true)
+            if (_autoCopy == true || _commandLine == true)
             {
                 // Copies with up to Int32.MaxValue retries at 500 ms apart while another process
                 // holds the clipboard.
-                Clipboard.SetDataObject(_Set_, true, Int32.MaxValue, 500);
+                Clipboard.SetDataObject(_listText, true, Int32.MaxValue, 500);
                 if (SoundCheckBox.Checked)
                 {
                     // For a command-line run the sound plays synchronously and the method returns,
                     // so the text box is not filled before the form closes.
-                    if (_Bool_ == true) { try { this.soundplayer.PlaySync(); } catch { } return; }
+                    if (_commandLine == true) { try { this.soundplayer.PlaySync(); } catch { } return; }
                     try { this.soundplayer.Play(); } catch { }
                 }
             }
             // -1 means no limit. Otherwise a list longer than the limit shows only a marker
             // instead of the text, while the clipboard still gets the full text.
-            if (_DisplayLimit_ == NoDisplayLimit)
+            if (_displayLimit == NoDisplayLimit)
             {
                 SetrichTextBox1();
             }
             else
             {
-                if (this._List1_.Count > _DisplayLimit_) { this.richTextBox1.Text = "■Display limit■"; }
+                if (this._paths.Count > _displayLimit) { this.richTextBox1.Text = "■Display limit■"; }
                 else { SetrichTextBox1(); }
             }
         }
@@ -496,98 +495,98 @@ namespace Press
         {
             // CheckedChanged fires twice per switch, once for the button that was unchecked and
             // once for the one that was checked. The 0/-1 toggle skips the first event and
-            // rebuilds on the second. _99_ then names the newly checked mode for CopyChange.
-            if (Form1._99_ == 0) { Form1._99_ = 1; CopyChange(); Form1._99_ = -1; }
-            else { Form1._99_ = 0; }
+            // rebuilds on the second. _copyMode then names the newly checked mode for CopyChange.
+            if (Form1._copyMode == 0) { Form1._copyMode = 1; CopyChange(); Form1._copyMode = -1; }
+            else { Form1._copyMode = 0; }
         }
         private void CopyRadioButton2_CheckedChanged(Object sender, EventArgs e)
         {
-            if (Form1._99_ == 0) { Form1._99_ = 2; CopyChange(); Form1._99_ = -1; }
-            else { Form1._99_ = 0; }
+            if (Form1._copyMode == 0) { Form1._copyMode = 2; CopyChange(); Form1._copyMode = -1; }
+            else { Form1._copyMode = 0; }
         }
         private void CopyRadioButton3_CheckedChanged(Object sender, EventArgs e)
         {
-            if (Form1._99_ == 0) { Form1._99_ = 3; CopyChange(); Form1._99_ = -1; }
-            else { Form1._99_ = 0; }
+            if (Form1._copyMode == 0) { Form1._copyMode = 3; CopyChange(); Form1._copyMode = -1; }
+            else { Form1._copyMode = 0; }
         }
         private void CopyRadioButton4_CheckedChanged(Object sender, EventArgs e)
         {
-            if (Form1._99_ == 0) { Form1._99_ = 4; CopyChange(); Form1._99_ = -1; }
-            else { Form1._99_ = 0; }
+            if (Form1._copyMode == 0) { Form1._copyMode = 4; CopyChange(); Form1._copyMode = -1; }
+            else { Form1._copyMode = 0; }
         }
         private void CopyRadioButton5_CheckedChanged(Object sender, EventArgs e)
         {
-            if (Form1._99_ == 0) { Form1._99_ = 5; CopyChange(); Form1._99_ = -1; }
-            else { Form1._99_ = 0; }
+            if (Form1._copyMode == 0) { Form1._copyMode = 5; CopyChange(); Form1._copyMode = -1; }
+            else { Form1._copyMode = 0; }
         }
                 
         /// <summary>
-        /// Rebuilds the output for the mode in _99_ without re-sorting, then resets _99_ to -1 when
-        /// it returns. It does not update the count box.
+        /// Rebuilds the output for the mode in _copyMode without re-sorting, then resets _copyMode to
+        /// -1 when it returns. It does not update the count box.
         /// </summary>
         public void CopyChange()
         {
-            this.richTextBox1.Text = ""; _Set_ = ""; this._List2_.Clear();
+            this.richTextBox1.Text = ""; _listText = ""; this._lines.Clear();
             
-            if (_99_ == 1)
+            if (_copyMode == 1)
             {
-                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
                 {
-                    this._List2_.Add(this._List1_[_1_ - 1].TrimEnd('\t'));
+                    this._lines.Add(this._paths[_1_ - 1].TrimEnd('\t'));
                 }
             }
-            else if (_99_ == 2)
+            else if (_copyMode == 2)
             {
-                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
                 {
-                    this._List2_.Add(Path.GetFileName(this._List1_[_1_ - 1].TrimEnd('\t')));
+                    this._lines.Add(Path.GetFileName(this._paths[_1_ - 1].TrimEnd('\t')));
                 }
             }
-            else if (_99_ == 3)
+            else if (_copyMode == 3)
             {
-                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
                 {
-                    if (this._List1_[_1_ - 1].IndexOf("\t") > -1)
+                    if (this._paths[_1_ - 1].IndexOf("\t") > -1)
                     {
-                        this._List2_.Add(Path.GetFileName(this._List1_[_1_ - 1].TrimEnd('\t')));
+                        this._lines.Add(Path.GetFileName(this._paths[_1_ - 1].TrimEnd('\t')));
                     }
                     else
                     {
-                        this._List2_.Add(Path.GetFileNameWithoutExtension(this._List1_[_1_ - 1]));
+                        this._lines.Add(Path.GetFileNameWithoutExtension(this._paths[_1_ - 1]));
                     }
                 }
             }
-            else if (_99_ == 4)
+            else if (_copyMode == 4)
             {
-                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
                 {
-                    _st1_ = Path.GetDirectoryName(this._List1_[_1_ - 1].TrimEnd('\t'));
+                    _st1_ = Path.GetDirectoryName(this._paths[_1_ - 1].TrimEnd('\t'));
                     if (_st1_ == null)
                     {
-                        this._List2_.Add(Path.GetPathRoot(this._List1_[_1_ - 1].TrimEnd('\t')));
+                        this._lines.Add(Path.GetPathRoot(this._paths[_1_ - 1].TrimEnd('\t')));
                     }
                     else
                     {
-                        this._List2_.Add(_st1_.TrimEnd('\\') + "\\");
+                        this._lines.Add(_st1_.TrimEnd('\\') + "\\");
                     }
                 }
             }
-            else if (_99_ == 5)
+            else if (_copyMode == 5)
             {
-                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
                 {
-                    _st1_ = Path.GetDirectoryName(this._List1_[_1_ - 1].TrimEnd('\t'));
+                    _st1_ = Path.GetDirectoryName(this._paths[_1_ - 1].TrimEnd('\t'));
                     if (_st1_ == null)
                     {
-                        this._List2_.Add(Path.GetPathRoot(this._List1_[_1_ - 1].TrimEnd('\t', '\\')));
+                        this._lines.Add(Path.GetPathRoot(this._paths[_1_ - 1].TrimEnd('\t', '\\')));
                     }
                     else
                     {
-                        this._List2_.Add(_st1_.TrimEnd('\\'));
+                        this._lines.Add(_st1_.TrimEnd('\\'));
                     }
                 }
             }
-            _Set_ = String.Join("\r\n", _List2_);
+            _listText = String.Join("\r\n", _lines);
             SetText();
         }
         
@@ -600,37 +599,37 @@ namespace Press
                 // Trim then append keeps at most one trailing newline however often the box is
                 // toggled. Trim also removes leading or trailing whitespace from the first and
                 // last item.
-                _Set_ = _Set_.Trim() + "\r\n";
-                if (_F91Copy_ || _Bool_)
+                _listText = _listText.Trim() + "\r\n";
+                if (_autoCopy || _commandLine)
                 {
-                    Clipboard.SetDataObject(_Set_, true, Int32.MaxValue, 500);
+                    Clipboard.SetDataObject(_listText, true, Int32.MaxValue, 500);
                 }
                 PlaySound();
-                if (_DisplayLimit_ == NoDisplayLimit)
+                if (_displayLimit == NoDisplayLimit)
                 {
                     SetrichTextBox1();
                 }
                 else
                 {
-                    if (this._List1_.Count > _DisplayLimit_) { this.richTextBox1.Text = "■Display limit■"; }
+                    if (this._paths.Count > _displayLimit) { this.richTextBox1.Text = "■Display limit■"; }
                     else { SetrichTextBox1(); }
                 }
             }
             else
             {
-                _Set_ = _Set_.Trim();
-                if (_F91Copy_ || _Bool_)
+                _listText = _listText.Trim();
+                if (_autoCopy || _commandLine)
                 {
-                    Clipboard.SetDataObject(_Set_, true, Int32.MaxValue, 500);
+                    Clipboard.SetDataObject(_listText, true, Int32.MaxValue, 500);
                 }
                 PlaySound();
-                if (_DisplayLimit_ == NoDisplayLimit)
+                if (_displayLimit == NoDisplayLimit)
                 {
                     SetrichTextBox1();
                 }
                 else
                 {
-                    if (this._List1_.Count > _DisplayLimit_) { this.richTextBox1.Text = "■Display limit■"; }
+                    if (this._paths.Count > _displayLimit) { this.richTextBox1.Text = "■Display limit■"; }
                     else { SetrichTextBox1(); }
                 }
             }
@@ -642,86 +641,86 @@ namespace Press
             // until the next drop.
             if (this.SortCheckBox.Checked == false) { return; }
             
-            this.richTextBox1.Text = ""; _Set_ = ""; this._List2_.Clear();
+            this.richTextBox1.Text = ""; _listText = ""; this._lines.Clear();
             
-            this._List1_.Sort(delegate(String a, String b) {return new StringNum(a).CompareTo(new StringNum(b));});
+            this._paths.Sort(delegate(String a, String b) {return new StringNum(a).CompareTo(new StringNum(b));});
             
-            if (_F91Place_)
+            if (_foldersFirst)
             {
-                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
                 {
-                    if (this._List1_[_1_ - 1].IndexOf("\t") == -1)
+                    if (this._paths[_1_ - 1].IndexOf("\t") == -1)
                     {
-                        this._List2_.Add(this._List1_[_1_ - 1]);
-                        this._List1_.RemoveAt(_1_ - 1);
+                        this._lines.Add(this._paths[_1_ - 1]);
+                        this._paths.RemoveAt(_1_ - 1);
                         _1_ += -1;
                     }
                 }
-                this._List1_.AddRange(this._List2_);
-                this._List2_.Clear();
+                this._paths.AddRange(this._lines);
+                this._lines.Clear();
             }
 
             if (this.CopyRadioButton1.Checked)
             {
-                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
                 {
-                    this._List2_.Add(this._List1_[_1_ - 1].TrimEnd('\t'));
+                    this._lines.Add(this._paths[_1_ - 1].TrimEnd('\t'));
                 }
             }
             else if (this.CopyRadioButton2.Checked)
             {
-                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
                 {
-                    this._List2_.Add(Path.GetFileName(this._List1_[_1_ - 1].TrimEnd('\t')));
+                    this._lines.Add(Path.GetFileName(this._paths[_1_ - 1].TrimEnd('\t')));
                 }
             }
             else if (this.CopyRadioButton3.Checked)
             {
-                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
                 {
-                    if (this._List1_[_1_ - 1].IndexOf("\t") > -1)
+                    if (this._paths[_1_ - 1].IndexOf("\t") > -1)
                     {
-                        this._List2_.Add(Path.GetFileName(this._List1_[_1_ - 1].TrimEnd('\t')));
+                        this._lines.Add(Path.GetFileName(this._paths[_1_ - 1].TrimEnd('\t')));
                     }
                     else
                     {
-                        this._List2_.Add(Path.GetFileNameWithoutExtension(this._List1_[_1_ - 1]));
+                        this._lines.Add(Path.GetFileNameWithoutExtension(this._paths[_1_ - 1]));
                     }
                 }
             }
             else if (this.CopyRadioButton4.Checked)
             {
-                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
                 {
-                    _st1_ = Path.GetDirectoryName(this._List1_[_1_ - 1].TrimEnd('\t'));
+                    _st1_ = Path.GetDirectoryName(this._paths[_1_ - 1].TrimEnd('\t'));
                     if (_st1_ == null)
                     {
-                        this._List2_.Add(Path.GetPathRoot(this._List1_[_1_ - 1].TrimEnd('\t')));
+                        this._lines.Add(Path.GetPathRoot(this._paths[_1_ - 1].TrimEnd('\t')));
                     }
                     else
                     {
-                        this._List2_.Add(_st1_.TrimEnd('\\') + "\\");
+                        this._lines.Add(_st1_.TrimEnd('\\') + "\\");
                     }
                 }
             }
             else
             {
-                for (_1_ = 1; _1_ <= this._List1_.Count; _1_ += 1)
+                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
                 {
-                    _st1_ = Path.GetDirectoryName(this._List1_[_1_ - 1].TrimEnd('\t'));
+                    _st1_ = Path.GetDirectoryName(this._paths[_1_ - 1].TrimEnd('\t'));
                     if (_st1_ == null)
                     {
-                        this._List2_.Add(Path.GetPathRoot(this._List1_[_1_ - 1].TrimEnd('\t', '\\')));
+                        this._lines.Add(Path.GetPathRoot(this._paths[_1_ - 1].TrimEnd('\t', '\\')));
                     }
                     else
                     {
-                        this._List2_.Add(_st1_.TrimEnd('\\'));
+                        this._lines.Add(_st1_.TrimEnd('\\'));
                     }
                 }
             }
-            _Set_ = String.Join("\r\n", this._List2_);
+            _listText = String.Join("\r\n", this._lines);
             SetText();
-            this.textBox2.Text = Convert.ToString(this._List1_.Count);
+            this.textBox2.Text = Convert.ToString(this._paths.Count);
         }
 
         private void Form1_Shown(object sender, EventArgs e)
@@ -736,26 +735,26 @@ namespace Press
 
         private void CopyButton_Click(object sender, EventArgs e)
         {
-            if (_Set_ != "")
+            if (_listText != "")
             {
-                Clipboard.SetDataObject(_Set_, true, Int32.MaxValue, 500);
+                Clipboard.SetDataObject(_listText, true, Int32.MaxValue, 500);
                 PlaySound();
             }
         }
         
         private void ClearButton_Click(object sender, EventArgs e)
         {
-            _Set_ = "";
-            this._HashSet_.Clear();
-            this._List1_.Clear();
-            this._List2_.Clear();
+            _listText = "";
+            this._pathSet.Clear();
+            this._paths.Clear();
+            this._lines.Clear();
             this.richTextBox1.Text = "";
             this.textBox2.Text = "";
         }
 
         public void SetrichTextBox1()
         {
-            this.richTextBox1.Text = _Set_;
+            this.richTextBox1.Text = _listText;
         }
 
         public void PlaySound()
@@ -1182,9 +1181,9 @@ namespace Press
             private List<decimal> _numbers;
         }
         
-        private HashSet<string> _HashSet_ = new HashSet<string>();
-        private List<string> _List1_ = new List<string>();
-        private List<string> _List2_ = new List<string>();
+        private HashSet<string> _pathSet = new HashSet<string>();
+        private List<string> _paths = new List<string>();
+        private List<string> _lines = new List<string>();
         
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.GroupBox CopyGroupBox;

@@ -62,7 +62,7 @@ namespace Press.Tests
         public static Window Start(string dir)
         {
             Directory.SetCurrentDirectory(dir);
-            typeof(Form1).GetField("_Starting_", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
+            typeof(Form1).GetField("_starting", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
             Window window = new Window();
             window.ReadConfig1();
             window.ReadConfig2();
@@ -72,7 +72,7 @@ namespace Press.Tests
                 Control box = window.Find(name);
                 box.GetType().GetEvent("CheckedChanged").AddEventHandler(box, Delegate.CreateDelegate(typeof(EventHandler), window, name + "_CheckedChanged"));
             }
-            typeof(Form1).GetField("_Starting_", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            typeof(Form1).GetField("_starting", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             return window;
         }
 
