@@ -38,9 +38,9 @@ namespace Press
             {
                 if (Directory.Exists("Sound")) { Directory.Delete("Sound", true); }
                 Directory.Move("Sounds", "Sound", MoveOptions.ReplaceExisting);
-                _st1_ = File.ReadAllText("ini.utf8");
-                _st1_ = Regex.Replace(_st1_, "(SetSound)\tSounds\\\\", "$1\tSound\\", (RegexOptions.Multiline));
-                File.WriteAllText("ini.utf8", _st1_);
+                string settings = File.ReadAllText("ini.utf8");
+                settings = Regex.Replace(settings, "(SetSound)\tSounds\\\\", "$1\tSound\\", (RegexOptions.Multiline));
+                File.WriteAllText("ini.utf8", settings);
             }
 
             ReadConfig1();
@@ -58,12 +58,12 @@ namespace Press
                 _commandLine = true;
                 // Index 0 holds the program's own path, so only the real arguments (from 2 on) are
                 // marked. That path is still added to the set and removed just below.
-                for (_1_ = 2; _1_ <= this._inputPaths.Length; _1_ += 1)
+                for (int i = 2; i <= this._inputPaths.Length; i += 1)
                 {
                     // A path that is not an existing file, which is normally a folder, gets a
                     // trailing tab as a marker. Later steps use that tab to tell folders from
                     // files and strip it before any output.
-                    if (!File.Exists(this._inputPaths[_1_ - 1])) { this._inputPaths[_1_ - 1] += "\t"; }
+                    if (!File.Exists(this._inputPaths[i - 1])) { this._inputPaths[i - 1] += "\t"; }
                 }
                 this._pathSet.UnionWith(this._inputPaths);
                 this._paths = this._pathSet.ToList();
@@ -188,37 +188,39 @@ namespace Press
                 case FormWindowState.Maximized: { this.WindowState = FormWindowState.Normal; break; }
             }
             
-            if (CopyRadioButton1.Checked ) { _1_ = 1; }
-            else if (CopyRadioButton2.Checked) { _1_ = 2; }
-            else if (CopyRadioButton3.Checked) { _1_ = 3; }
-            else if (CopyRadioButton4.Checked) { _1_ = 4; }
-            else { _1_ = 5; }
+            int copyMode;
+            if (CopyRadioButton1.Checked ) { copyMode = 1; }
+            else if (CopyRadioButton2.Checked) { copyMode = 2; }
+            else if (CopyRadioButton3.Checked) { copyMode = 3; }
+            else if (CopyRadioButton4.Checked) { copyMode = 4; }
+            else { copyMode = 5; }
 
-            if (DropRadioButton1.Checked) { _2_ = 1; }
-            else { _2_ = 2; }
+            int dropMode;
+            if (DropRadioButton1.Checked) { dropMode = 1; }
+            else { dropMode = 2; }
 
-            _st1_ = "";
-            _st1_ += "\r\n[FormClosing]";
-            _st1_ += "\r\nLeft\t" + this.Left;
-            _st1_ += "\r\nTop\t" + this.Top;
-            _st1_ += "\r\nWidth\t" + this.Width;
-            _st1_ += "\r\nHeight\t" + this.Height;
-            _st1_ += "\r\nCopyGroupBox\t" + _1_;
-            _st1_ += "\r\nDropGroupBox\t" + _2_;
-            _st1_ += "\r\nNewLine\t" + NewLineCheckBox.Checked;
-            _st1_ += "\r\nOnTop\t" + OnTopCheckBox.Checked;
-            _st1_ += "\r\nSort\t" + SortCheckBox.Checked;
-            _st1_ += "\r\nSound\t" + SoundCheckBox.Checked;
-            _st1_ += "\r\nCopy\t" + _autoCopy;
-            _st1_ += "\r\nPlace\t" + _foldersFirst;
-            _st1_ += "\r\nBackColor\t" + panel1.BackColor.R + "," + panel1.BackColor.G + "," + panel1.BackColor.B;
-            _st1_ += "\r\nCopyRadio45Color\t" + this.CopyRadioButton4.ForeColor.R + "," + this.CopyRadioButton4.ForeColor.G + "," + this.CopyRadioButton4.ForeColor.B;
-            _st1_ += "\r\nDisplayLimit\t" + _displayLimit;
-            _st1_ += "\r\nSetSound\t" + _soundFile;
+            string settings = "";
+            settings += "\r\n[FormClosing]";
+            settings += "\r\nLeft\t" + this.Left;
+            settings += "\r\nTop\t" + this.Top;
+            settings += "\r\nWidth\t" + this.Width;
+            settings += "\r\nHeight\t" + this.Height;
+            settings += "\r\nCopyGroupBox\t" + copyMode;
+            settings += "\r\nDropGroupBox\t" + dropMode;
+            settings += "\r\nNewLine\t" + NewLineCheckBox.Checked;
+            settings += "\r\nOnTop\t" + OnTopCheckBox.Checked;
+            settings += "\r\nSort\t" + SortCheckBox.Checked;
+            settings += "\r\nSound\t" + SoundCheckBox.Checked;
+            settings += "\r\nCopy\t" + _autoCopy;
+            settings += "\r\nPlace\t" + _foldersFirst;
+            settings += "\r\nBackColor\t" + panel1.BackColor.R + "," + panel1.BackColor.G + "," + panel1.BackColor.B;
+            settings += "\r\nCopyRadio45Color\t" + this.CopyRadioButton4.ForeColor.R + "," + this.CopyRadioButton4.ForeColor.G + "," + this.CopyRadioButton4.ForeColor.B;
+            settings += "\r\nDisplayLimit\t" + _displayLimit;
+            settings += "\r\nSetSound\t" + _soundFile;
             
             // The file is overwritten only when the content changed. Keys that are not listed here
             // are lost on rewrite.
-            if (_st1_ != "" && _st1_ != SettingsText) { File.WriteAllText("ini.utf8", _st1_); }
+            if (settings != "" && settings != SettingsText) { File.WriteAllText("ini.utf8", settings); }
         }
         
         //Config
@@ -261,17 +263,17 @@ namespace Press
                 _displayLimit = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^DisplayLimit\t+)[^\t\r\n]*?(?=\t*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
                 // Colors are stored as "R,G,B", and each part is taken from between the commas.
                 // For example "BackColor\t248,248,255" gives 248, 248 and 255.
-                _1_ = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^BackColor\t+ *)[0-9]+?(?=[ \t]*,)", RegexOptions.Multiline).Value);
-                _2_ = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^BackColor\t+ *[0-9]+ *, *)[0-9]+?(?=[ \t]*,)", RegexOptions.Multiline).Value);
-                _3_ = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^BackColor\t+ *[0-9]+ *, *[0-9]+ *, *)[0-9]+?(?=[ \t]*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
-                panel1.BackColor = Color.FromArgb(_1_, _2_, _3_);
-                richTextBox1.BackColor = Color.FromArgb(_1_, _2_, _3_);
-                this.textBox2.BackColor = Color.FromArgb(_1_, _2_, _3_);
-                _1_ = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^CopyRadio45Color\t+ *)[0-9]+?(?=[ \t]*,)", RegexOptions.Multiline).Value);
-                _2_ = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^CopyRadio45Color\t+ *[0-9]+ *, *)[0-9]+?(?=[ \t]*,)", RegexOptions.Multiline).Value);
-                _3_ = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^CopyRadio45Color\t+ *[0-9]+ *, *[0-9]+ *, *)[0-9]+?(?=[ \t]*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
-                this.CopyRadioButton4.ForeColor = Color.FromArgb(_1_, _2_, _3_);
-                this.CopyRadioButton5.ForeColor = Color.FromArgb(_1_, _2_, _3_);
+                int red = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^BackColor\t+ *)[0-9]+?(?=[ \t]*,)", RegexOptions.Multiline).Value);
+                int green = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^BackColor\t+ *[0-9]+ *, *)[0-9]+?(?=[ \t]*,)", RegexOptions.Multiline).Value);
+                int blue = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^BackColor\t+ *[0-9]+ *, *[0-9]+ *, *)[0-9]+?(?=[ \t]*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                panel1.BackColor = Color.FromArgb(red, green, blue);
+                richTextBox1.BackColor = Color.FromArgb(red, green, blue);
+                this.textBox2.BackColor = Color.FromArgb(red, green, blue);
+                red = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^CopyRadio45Color\t+ *)[0-9]+?(?=[ \t]*,)", RegexOptions.Multiline).Value);
+                green = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^CopyRadio45Color\t+ *[0-9]+ *, *)[0-9]+?(?=[ \t]*,)", RegexOptions.Multiline).Value);
+                blue = Convert.ToInt32(Regex.Match(SettingsText, @"(?<=^CopyRadio45Color\t+ *[0-9]+ *, *[0-9]+ *, *)[0-9]+?(?=[ \t]*(\t+//|\r|\n|$))", RegexOptions.Multiline).Value);
+                this.CopyRadioButton4.ForeColor = Color.FromArgb(red, green, blue);
+                this.CopyRadioButton5.ForeColor = Color.FromArgb(red, green, blue);
             }
             else
             {
@@ -324,9 +326,9 @@ namespace Press
         {
             this.richTextBox1.Text = ""; _listText = ""; this._lines.Clear();
             this._inputPaths = (string[])e.Data.GetData(DataFormats.FileDrop, false);
-            for (_1_ = 1; _1_ <= this._inputPaths.Length; _1_ += 1)
+            for (int i = 1; i <= this._inputPaths.Length; i += 1)
             {
-                if (!File.Exists(this._inputPaths[_1_ - 1])) { this._inputPaths[_1_ - 1] += "\t"; }
+                if (!File.Exists(this._inputPaths[i - 1])) { this._inputPaths[i - 1] += "\t"; }
             }
             // "Overwrite" starts a new set. "Add" merges into the existing set, where the HashSet
             // drops exact duplicates (folders compare with their tab marker).
@@ -354,13 +356,13 @@ namespace Press
                 // RemoveAt so no entry is skipped.
                 if (_foldersFirst)
                 {
-                    for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
+                    for (int i = 1; i <= this._paths.Count; i += 1)
                     {
-                        if (this._paths[_1_ - 1].IndexOf("\t") == -1)
+                        if (this._paths[i - 1].IndexOf("\t") == -1)
                         {
-                            this._lines.Add(this._paths[_1_ - 1]);
-                            this._paths.RemoveAt(_1_ - 1);
-                            _1_ += -1;
+                            this._lines.Add(this._paths[i - 1]);
+                            this._paths.RemoveAt(i - 1);
+                            i += -1;
                         }
                     }
                     this._paths.AddRange(this._lines);
@@ -369,68 +371,68 @@ namespace Press
             }
             if (this.CopyRadioButton1.Checked)
             {
-                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
+                for (int i = 1; i <= this._paths.Count; i += 1)
                 {
-                    this._lines.Add(this._paths[_1_ - 1].TrimEnd('\t'));
+                    this._lines.Add(this._paths[i - 1].TrimEnd('\t'));
                 }
             }
             else if (this.CopyRadioButton2.Checked)
             {
-                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
+                for (int i = 1; i <= this._paths.Count; i += 1)
                 {
-                    this._lines.Add(Path.GetFileName(this._paths[_1_ - 1].TrimEnd('\t')));
+                    this._lines.Add(Path.GetFileName(this._paths[i - 1].TrimEnd('\t')));
                 }
             }
             else if (this.CopyRadioButton3.Checked)
             {
-                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
+                for (int i = 1; i <= this._paths.Count; i += 1)
                 {
-                    if (this._paths[_1_ - 1].IndexOf("\t") > -1)
+                    if (this._paths[i - 1].IndexOf("\t") > -1)
                     {
-                        this._lines.Add(Path.GetFileName(this._paths[_1_ - 1].TrimEnd('\t')));
+                        this._lines.Add(Path.GetFileName(this._paths[i - 1].TrimEnd('\t')));
                     }
                     else
                     {
                         // Only files lose their extension. Folders keep their full name, so a
                         // dotted folder name is not cut.
-                        this._lines.Add(Path.GetFileNameWithoutExtension(this._paths[_1_ - 1]));
+                        this._lines.Add(Path.GetFileNameWithoutExtension(this._paths[i - 1]));
                     }
                 }
             }
             else if (this.CopyRadioButton4.Checked)
             {
-                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
+                for (int i = 1; i <= this._paths.Count; i += 1)
                 {
-                    _st1_ = Path.GetDirectoryName(this._paths[_1_ - 1].TrimEnd('\t'));
+                    string folder = Path.GetDirectoryName(this._paths[i - 1].TrimEnd('\t'));
                     // GetDirectoryName returns null for a root like "D:\", so the root itself is
                     // used.
-                    if (_st1_ == null)
+                    if (folder == null)
                     {
-                        this._lines.Add(Path.GetPathRoot(this._paths[_1_ - 1].TrimEnd('\t')));
+                        this._lines.Add(Path.GetPathRoot(this._paths[i - 1].TrimEnd('\t')));
                     }
                     else
                     {
                         // Parent folder with exactly one trailing backslash. For example
                         // "D:\a\b.txt" gives "D:\a\".
-                        this._lines.Add(_st1_.TrimEnd('\\') + "\\");
+                        this._lines.Add(folder.TrimEnd('\\') + "\\");
                     }
                 }
             }
             else
             {
-                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
+                for (int i = 1; i <= this._paths.Count; i += 1)
                 {
-                    _st1_ = Path.GetDirectoryName(this._paths[_1_ - 1].TrimEnd('\t'));
-                    if (_st1_ == null)
+                    string folder = Path.GetDirectoryName(this._paths[i - 1].TrimEnd('\t'));
+                    if (folder == null)
                     {
                         // Same as the mode above but without the trailing separator, so
                         // "D:\a\b.txt" gives "D:\a". For a root, the tab and backslash are trimmed
                         // first, so "D:\" gives "D:".
-                        this._lines.Add(Path.GetPathRoot(this._paths[_1_ - 1].TrimEnd('\t', '\\')));
+                        this._lines.Add(Path.GetPathRoot(this._paths[i - 1].TrimEnd('\t', '\\')));
                     }
                     else
                     {
-                        this._lines.Add(_st1_.TrimEnd('\\'));
+                        this._lines.Add(folder.TrimEnd('\\'));
                     }
                 }
             }
@@ -445,13 +447,8 @@ namespace Press
         private static bool _autoCopy;
         private static bool _foldersFirst;
         private static bool _commandLine ;
-        private static int _0_;
-        private static int _1_;
-        private static int _2_;
-        private static int _3_;
         private string[] _inputPaths;
         private const int NoDisplayLimit = -1;
-        private static string _st1_;
         public void SetText()
         {
             // An empty result is neither copied nor shown.
@@ -530,59 +527,59 @@ namespace Press
             
             if (_copyMode == 1)
             {
-                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
+                for (int i = 1; i <= this._paths.Count; i += 1)
                 {
-                    this._lines.Add(this._paths[_1_ - 1].TrimEnd('\t'));
+                    this._lines.Add(this._paths[i - 1].TrimEnd('\t'));
                 }
             }
             else if (_copyMode == 2)
             {
-                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
+                for (int i = 1; i <= this._paths.Count; i += 1)
                 {
-                    this._lines.Add(Path.GetFileName(this._paths[_1_ - 1].TrimEnd('\t')));
+                    this._lines.Add(Path.GetFileName(this._paths[i - 1].TrimEnd('\t')));
                 }
             }
             else if (_copyMode == 3)
             {
-                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
+                for (int i = 1; i <= this._paths.Count; i += 1)
                 {
-                    if (this._paths[_1_ - 1].IndexOf("\t") > -1)
+                    if (this._paths[i - 1].IndexOf("\t") > -1)
                     {
-                        this._lines.Add(Path.GetFileName(this._paths[_1_ - 1].TrimEnd('\t')));
+                        this._lines.Add(Path.GetFileName(this._paths[i - 1].TrimEnd('\t')));
                     }
                     else
                     {
-                        this._lines.Add(Path.GetFileNameWithoutExtension(this._paths[_1_ - 1]));
+                        this._lines.Add(Path.GetFileNameWithoutExtension(this._paths[i - 1]));
                     }
                 }
             }
             else if (_copyMode == 4)
             {
-                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
+                for (int i = 1; i <= this._paths.Count; i += 1)
                 {
-                    _st1_ = Path.GetDirectoryName(this._paths[_1_ - 1].TrimEnd('\t'));
-                    if (_st1_ == null)
+                    string folder = Path.GetDirectoryName(this._paths[i - 1].TrimEnd('\t'));
+                    if (folder == null)
                     {
-                        this._lines.Add(Path.GetPathRoot(this._paths[_1_ - 1].TrimEnd('\t')));
+                        this._lines.Add(Path.GetPathRoot(this._paths[i - 1].TrimEnd('\t')));
                     }
                     else
                     {
-                        this._lines.Add(_st1_.TrimEnd('\\') + "\\");
+                        this._lines.Add(folder.TrimEnd('\\') + "\\");
                     }
                 }
             }
             else if (_copyMode == 5)
             {
-                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
+                for (int i = 1; i <= this._paths.Count; i += 1)
                 {
-                    _st1_ = Path.GetDirectoryName(this._paths[_1_ - 1].TrimEnd('\t'));
-                    if (_st1_ == null)
+                    string folder = Path.GetDirectoryName(this._paths[i - 1].TrimEnd('\t'));
+                    if (folder == null)
                     {
-                        this._lines.Add(Path.GetPathRoot(this._paths[_1_ - 1].TrimEnd('\t', '\\')));
+                        this._lines.Add(Path.GetPathRoot(this._paths[i - 1].TrimEnd('\t', '\\')));
                     }
                     else
                     {
-                        this._lines.Add(_st1_.TrimEnd('\\'));
+                        this._lines.Add(folder.TrimEnd('\\'));
                     }
                 }
             }
@@ -647,13 +644,13 @@ namespace Press
             
             if (_foldersFirst)
             {
-                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
+                for (int i = 1; i <= this._paths.Count; i += 1)
                 {
-                    if (this._paths[_1_ - 1].IndexOf("\t") == -1)
+                    if (this._paths[i - 1].IndexOf("\t") == -1)
                     {
-                        this._lines.Add(this._paths[_1_ - 1]);
-                        this._paths.RemoveAt(_1_ - 1);
-                        _1_ += -1;
+                        this._lines.Add(this._paths[i - 1]);
+                        this._paths.RemoveAt(i - 1);
+                        i += -1;
                     }
                 }
                 this._paths.AddRange(this._lines);
@@ -662,59 +659,59 @@ namespace Press
 
             if (this.CopyRadioButton1.Checked)
             {
-                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
+                for (int i = 1; i <= this._paths.Count; i += 1)
                 {
-                    this._lines.Add(this._paths[_1_ - 1].TrimEnd('\t'));
+                    this._lines.Add(this._paths[i - 1].TrimEnd('\t'));
                 }
             }
             else if (this.CopyRadioButton2.Checked)
             {
-                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
+                for (int i = 1; i <= this._paths.Count; i += 1)
                 {
-                    this._lines.Add(Path.GetFileName(this._paths[_1_ - 1].TrimEnd('\t')));
+                    this._lines.Add(Path.GetFileName(this._paths[i - 1].TrimEnd('\t')));
                 }
             }
             else if (this.CopyRadioButton3.Checked)
             {
-                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
+                for (int i = 1; i <= this._paths.Count; i += 1)
                 {
-                    if (this._paths[_1_ - 1].IndexOf("\t") > -1)
+                    if (this._paths[i - 1].IndexOf("\t") > -1)
                     {
-                        this._lines.Add(Path.GetFileName(this._paths[_1_ - 1].TrimEnd('\t')));
+                        this._lines.Add(Path.GetFileName(this._paths[i - 1].TrimEnd('\t')));
                     }
                     else
                     {
-                        this._lines.Add(Path.GetFileNameWithoutExtension(this._paths[_1_ - 1]));
+                        this._lines.Add(Path.GetFileNameWithoutExtension(this._paths[i - 1]));
                     }
                 }
             }
             else if (this.CopyRadioButton4.Checked)
             {
-                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
+                for (int i = 1; i <= this._paths.Count; i += 1)
                 {
-                    _st1_ = Path.GetDirectoryName(this._paths[_1_ - 1].TrimEnd('\t'));
-                    if (_st1_ == null)
+                    string folder = Path.GetDirectoryName(this._paths[i - 1].TrimEnd('\t'));
+                    if (folder == null)
                     {
-                        this._lines.Add(Path.GetPathRoot(this._paths[_1_ - 1].TrimEnd('\t')));
+                        this._lines.Add(Path.GetPathRoot(this._paths[i - 1].TrimEnd('\t')));
                     }
                     else
                     {
-                        this._lines.Add(_st1_.TrimEnd('\\') + "\\");
+                        this._lines.Add(folder.TrimEnd('\\') + "\\");
                     }
                 }
             }
             else
             {
-                for (_1_ = 1; _1_ <= this._paths.Count; _1_ += 1)
+                for (int i = 1; i <= this._paths.Count; i += 1)
                 {
-                    _st1_ = Path.GetDirectoryName(this._paths[_1_ - 1].TrimEnd('\t'));
-                    if (_st1_ == null)
+                    string folder = Path.GetDirectoryName(this._paths[i - 1].TrimEnd('\t'));
+                    if (folder == null)
                     {
-                        this._lines.Add(Path.GetPathRoot(this._paths[_1_ - 1].TrimEnd('\t', '\\')));
+                        this._lines.Add(Path.GetPathRoot(this._paths[i - 1].TrimEnd('\t', '\\')));
                     }
                     else
                     {
-                        this._lines.Add(_st1_.TrimEnd('\\'));
+                        this._lines.Add(folder.TrimEnd('\\'));
                     }
                 }
             }
