@@ -232,12 +232,12 @@ namespace Press
             Form91.Form91Instance.DisplayLimitNumericUpDownValue = _displayLimit;
             Form91.Form91Instance.CopyCheckBoxChecked = _autoCopy;
             Form91.Form91Instance.PlaceCheckBoxChecked = _foldersFirst;
-            Form91.Form91Instance.Form1BackColorNumericUpDown1Value = Convert.ToDecimal(panel1.BackColor.R.ToString());
-            Form91.Form91Instance.Form1BackColorNumericUpDown2Value = Convert.ToDecimal(panel1.BackColor.G.ToString());
-            Form91.Form91Instance.Form1BackColorNumericUpDown3Value = Convert.ToDecimal(panel1.BackColor.B.ToString());
-            Form91.Form91Instance.CopyRadio45ForeColorNumericUpDown1Value = Convert.ToDecimal(this.CopyRadioButton4.ForeColor.R.ToString());
-            Form91.Form91Instance.CopyRadio45ForeColorNumericUpDown2Value = Convert.ToDecimal(this.CopyRadioButton4.ForeColor.G.ToString());
-            Form91.Form91Instance.CopyRadio45ForeColorNumericUpDown3Value = Convert.ToDecimal(this.CopyRadioButton4.ForeColor.B.ToString());
+            Form91.Form91Instance.Form1BackColorNumericUpDown1Value = panel1.BackColor.R;
+            Form91.Form91Instance.Form1BackColorNumericUpDown2Value = panel1.BackColor.G;
+            Form91.Form91Instance.Form1BackColorNumericUpDown3Value = panel1.BackColor.B;
+            Form91.Form91Instance.CopyRadio45ForeColorNumericUpDown1Value = this.CopyRadioButton4.ForeColor.R;
+            Form91.Form91Instance.CopyRadio45ForeColorNumericUpDown2Value = this.CopyRadioButton4.ForeColor.G;
+            Form91.Form91Instance.CopyRadio45ForeColorNumericUpDown3Value = this.CopyRadioButton4.ForeColor.B;
 
             form91.ShowDialog(this);
             if (form91.DialogResult == DialogResult.OK)
